@@ -1,0 +1,16 @@
+using MonoTouch;
+using MonoTouch.Foundation;
+using MonoTouch.ObjCRuntime;
+using System.Runtime.CompilerServices;
+
+namespace MonoTouch.FacebookConnect
+{
+	/// <summary>
+	/// Auto is 0, so it is the default value.
+	/// </summary>
+	public enum FBInsightsFlushBehavior {
+		Auto,
+		ExplicitOnly
+	}
+
+}
