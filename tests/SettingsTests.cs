@@ -1,0 +1,18 @@
+using MonoTouch.FacebookConnect;
+using MonoTouch.ObjCRuntime;
+using Xunit;
+
+public class SettingsTests {
+	[Fact]
+	public void SettingsRoundTripThroughTheClassObject ()
+	{
+		FBSettings.DefaultAppID = "1234567890";
+		FBSettings.ClientToken = "token-abc";
+		FBSettings.LimitEventAndDataUsage = true;
+
+		Assert.Equal ("1234567890", FBSettings.DefaultAppID);
+		Assert.Equal ("token-abc", FBSettings.ClientToken);
+		Assert.True (FBSettings.LimitEventAndDataUsage);
+		Assert.Contains (NativeRuntime.Sends, s => s.Receiver == "FBSettings" && s.Selector == "setDefaultAppID:");
+	}
+}
