@@ -56,3 +56,30 @@ namespace MonoTouch.ObjCRuntime {
 		public Type DelegateType { get; set; }
 	}
 }
+
+// The attributes of binding API definitions (read by a generator; here they only carry their values).
+namespace MonoTouch.Foundation {
+	[AttributeUsage (AttributeTargets.Interface)]
+	public sealed class BaseTypeAttribute : Attribute {
+		public BaseTypeAttribute (Type baseType) { BaseType = baseType; }
+		public Type BaseType { get; set; }
+		public string Name { get; set; }
+		public Type [] Delegates { get; set; }
+		public Type [] Events { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Method)]
+	public sealed class BindAttribute : Attribute {
+		public BindAttribute (string selector) { Selector = selector; }
+		public string Selector { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Interface)]
+	public sealed class DisableDefaultCtorAttribute : Attribute { }
+
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Method | AttributeTargets.ReturnValue)]
+	public sealed class NullAllowedAttribute : Attribute { }
+
+	[AttributeUsage (AttributeTargets.Method | AttributeTargets.Property)]
+	public sealed class StaticAttribute : Attribute { }
+}

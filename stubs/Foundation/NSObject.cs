@@ -2,11 +2,13 @@
 using System;
 using MonoTouch.ObjCRuntime;
 
-namespace MonoTouch.Foundation {
+namespace MonoTouch.ObjCRuntime {
 	public interface INativeObject {
 		IntPtr Handle { get; }
 	}
+}
 
+namespace MonoTouch.Foundation {
 	public sealed class NSObjectFlag {
 		public static readonly NSObjectFlag Empty = null;
 	}
