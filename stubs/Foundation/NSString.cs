@@ -11,7 +11,7 @@ namespace MonoTouch.Foundation {
 
 		public static IntPtr CreateNative (string value) => value == null ? IntPtr.Zero : NativeRuntime.New ("NSString", value);
 
-		public static void ReleaseNative (IntPtr handle) => Messaging.IntPtr_objc_msgSend (handle, Selector.GetHandle ("release"));
+		public static void ReleaseNative (IntPtr handle) => Messaging.void_objc_msgSend (handle, Selector.GetHandle ("release"));
 
 		public static string FromHandle (IntPtr handle) => NativeRuntime.Get (handle)?.Value as string;
 
@@ -42,7 +42,7 @@ namespace MonoTouch.Foundation {
 
 		public string Domain => NSString.FromHandle (Messaging.IntPtr_objc_msgSend (Handle, Selector.GetHandle ("domain")));
 
-		public int Code => NativeRuntime.As<int> (NativeRuntime.Send (Handle, Selector.GetHandle ("code"), false));
+		public int Code => Messaging.int_objc_msgSend (Handle, Selector.GetHandle ("code"));
 
 		public string LocalizedDescription => NSString.FromHandle (Messaging.IntPtr_objc_msgSend (Handle, Selector.GetHandle ("localizedDescription")));
 

@@ -49,16 +49,19 @@ namespace MonoTouch.ObjCRuntime {
 				return objects.TryGetValue (handle, out var o) ? o : null;
 		}
 
-		public static IntPtr SelectorHandle (string name)
+		// A name is given one handle, made on first use.
+		static IntPtr Intern (string key, Action<IntPtr> made)
 		{
 			lock (gate) {
-				if (!names.TryGetValue ("sel:" + name, out var handle)) {
-					names ["sel:" + name] = handle = NextHandle ();
-					selectors [handle] = name;
+				if (!names.TryGetValue (key, out var handle)) {
+					names [key] = handle = NextHandle ();
+					made (handle);
 				}
 				return handle;
 			}
 		}
+
+		public static IntPtr SelectorHandle (string name) => Intern ("sel:" + name, handle => selectors [handle] = name);
 
 		public static string SelectorName (IntPtr handle)
 		{
@@ -67,15 +70,7 @@ namespace MonoTouch.ObjCRuntime {
 		}
 
 		public static IntPtr ClassHandle (string name)
-		{
-			lock (gate) {
-				if (!names.TryGetValue ("class:" + name, out var handle)) {
-					names ["class:" + name] = handle = NextHandle ();
-					objects [handle] = new NativeObject { ClassName = name, IsClass = true };
-				}
-				return handle;
-			}
-		}
+			=> Intern ("class:" + name, handle => objects [handle] = new NativeObject { ClassName = name, IsClass = true });
 
 		public static void Register (IntPtr handle, NSObject obj)
 		{

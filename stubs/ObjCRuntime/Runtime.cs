@@ -34,8 +34,7 @@ namespace MonoTouch.ObjCRuntime {
 			if (type.IsInstanceOfType (existing))
 				return existing;
 			if (type.IsInterface) {
-				var wrapper = type.GetCustomAttribute<ProtocolAttribute> ()?.WrapperType
-					?? type.Assembly.GetType (type.Namespace + "." + type.Name.Substring (1) + "Wrapper");
+				var wrapper = type.GetCustomAttribute<ProtocolAttribute> ()?.WrapperType;
 				if (wrapper == null)
 					return null;
 				type = wrapper;
