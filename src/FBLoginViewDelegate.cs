@@ -7,6 +7,7 @@
  */
 namespace MonoTouch.FacebookConnect {
 	using System;
+	using System.ComponentModel;
 	
 	using MonoTouch.Foundation;
 	using MonoTouch.ObjCRuntime;
@@ -141,4 +142,67 @@ namespace MonoTouch.FacebookConnect {
 		}
 		
 	} /* class FBLoginViewDelegateWrapper */
+
+	[Model]
+	[Register ("FBLoginViewDelegate", true)]
+	[Protocol]
+	public class FBLoginViewDelegate : NSObject, IFBLoginViewDelegate {
+
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		[Export ("init")]
+		public FBLoginViewDelegate () : base (NSObjectFlag.Empty)
+		{
+			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
+			if (IsDirectBinding) {
+				InitializeHandle (Messaging.IntPtr_objc_msgSend (this.Handle, Selector.Init), "init");
+			} else {
+				InitializeHandle (Messaging.IntPtr_objc_msgSendSuper (this.SuperHandle, Selector.Init), "init");
+			}
+		}
+
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		[Export ("initWithCoder:")]
+		public FBLoginViewDelegate (NSCoder coder) : base (NSObjectFlag.Empty)
+		{
+			throw new InvalidOperationException ("Type does not conform to NSCoding");
+		}
+
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public FBLoginViewDelegate (NSObjectFlag t) : base (t)
+		{
+			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
+		}
+
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public FBLoginViewDelegate (IntPtr handle) : base (handle)
+		{
+			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
+		}
+
+		#region Model
+		[Export ("loginViewShowingLoggedInUser:")]
+		public virtual void ShowingLoggedInUser (FBLoginView loginView)
+		{
+			throw new You_Should_Not_Call_base_In_This_Method ();
+		}
+
+		[Export ("loginViewFetchedUserInfo:user:")]
+		public virtual void FetchedUserInfo (FBLoginView loginView, IFBGraphUser user)
+		{
+			throw new You_Should_Not_Call_base_In_This_Method ();
+		}
+
+		[Export ("loginViewShowingLoggedOutUser:")]
+		public virtual void ShowingLoggedOutUser (FBLoginView loginView)
+		{
+			throw new You_Should_Not_Call_base_In_This_Method ();
+		}
+
+		[Export ("loginView:handleError:")]
+		public virtual void HandleError (FBLoginView loginView, NSError error)
+		{
+			throw new You_Should_Not_Call_base_In_This_Method ();
+		}
+		#endregion
+	}
 }

@@ -32,6 +32,11 @@ namespace MonoTouch.FacebookConnect {
 	public interface IFBOpenGraphObject : IFBGraphObjectProtocol {
 	}
 
+	// @protocol FBOpenGraphAction <FBGraphObject>
+	[Protocol (Name = "FBOpenGraphAction", WrapperType = typeof (FBOpenGraphActionWrapper))]
+	public interface IFBOpenGraphAction : IFBGraphObjectProtocol {
+	}
+
 	// @protocol FBViewControllerDelegate <NSObject>
 	[Protocol (Name = "FBViewControllerDelegate", WrapperType = typeof (FBViewControllerDelegateWrapper))]
 	public interface IFBViewControllerDelegate : INativeObject, IDisposable {

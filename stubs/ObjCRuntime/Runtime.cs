@@ -6,9 +6,13 @@ using System.Reflection;
 using MonoTouch.Foundation;
 
 namespace MonoTouch.ObjCRuntime {
-	public static class Selector {
+	public class Selector {
 		public static readonly IntPtr Init = GetHandle ("init");
 		public static readonly IntPtr Alloc = GetHandle ("alloc");
+
+		public Selector (string name) { Handle = GetHandle (name); }
+
+		public IntPtr Handle { get; }
 
 		public static IntPtr GetHandle (string name) => NativeRuntime.SelectorHandle (name);
 	}

@@ -1,0 +1,45 @@
+using System;
+using System.ComponentModel;
+using MonoTouch.Foundation;
+using MonoTouch.ObjCRuntime;
+using MonoTouch.UIKit;
+
+namespace MonoTouch.FacebookConnect {
+	[Register ("FBSession", true)]
+	public class FBSession : NSObject {
+		static readonly IntPtr class_ptr = Class.GetHandle ("FBSession");
+
+		public override IntPtr ClassHandle { get { return class_ptr; } }
+
+		[Export ("init")]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public FBSession () : base (NSObjectFlag.Empty)
+		{
+			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
+			if (IsDirectBinding) {
+				InitializeHandle (Messaging.IntPtr_objc_msgSend (this.Handle, Selector.Init), "init");
+			} else {
+				InitializeHandle (Messaging.IntPtr_objc_msgSendSuper (this.SuperHandle, Selector.Init), "init");
+			}
+		}
+
+		[Export ("initWithCoder:")]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public FBSession (NSCoder coder) : base (NSObjectFlag.Empty)
+		{
+			throw new InvalidOperationException ("Type does not conform to NSCoding");
+		}
+
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public FBSession (NSObjectFlag t) : base (t)
+		{
+			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
+		}
+
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public FBSession (IntPtr handle) : base (handle)
+		{
+			IsDirectBinding = GetType ().Assembly == ApiDefinition.Messaging.this_assembly;
+		}
+	}
+}
