@@ -275,6 +275,22 @@ namespace MonoTouch.FacebookConnect
         /// </summary>
         private static readonly System.IntPtr class_ptr = Class.GetHandle("FBDialogs");
 
+        [Export ("presentMessageDialogWithOpenGraphActionParams:clientState:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (FBOpenGraphActionParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
+        }
+
         /// <summary>
         /// Task wrapper over the callback-based PresentMessageDialog. The returned task stays
         /// pending until the native handler runs. If the handler is never invoked, the task never
@@ -319,6 +335,26 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentMessageDialogWithOpenGraphAction:actionType:previewPropertyName:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsactionType = NSString.CreateNative (actionType);
+        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionActionTypePreviewPropertyNameHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsactionType);
+        	NSString.ReleaseNative (nspreviewPropertyName);
+        	return ret;
+        }
+
         /// <summary>
         /// Open Graph action variant without client state. It follows the same completion rule: an
         /// error faults the task, and otherwise call and results are wrapped together.
@@ -351,6 +387,26 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentMessageDialogWithOpenGraphAction:actionType:previewPropertyName:clientState:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsactionType = NSString.CreateNative (actionType);
+        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionActionTypePreviewPropertyNameClientStateHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsactionType);
+        	NSString.ReleaseNative (nspreviewPropertyName);
+        	return ret;
         }
 
         /// <summary>
@@ -387,6 +443,22 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentMessageDialogWithPhotoParams:clientState:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (FBPhotoParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotoParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
+        }
+
         /// <summary>
         /// Photo-parameters variant. Any null checking is left to the underlying
         /// PresentMessageDialog. The wrapper adds none.
@@ -419,6 +491,25 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentMessageDialogWithPhotos:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (UIImage[] photos, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotosHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	if (nsa_photos != null)
+        		nsa_photos.Dispose ();
+        	return ret;
         }
 
         /// <summary>
@@ -454,6 +545,25 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentMessageDialogWithPhotos:clientState:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (UIImage[] photos, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotosClientStateHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	if (nsa_photos != null)
+        		nsa_photos.Dispose ();
+        	return ret;
+        }
+
         /// <summary>
         /// The photos variant with client state, which is forwarded unchanged.
         /// </summary>
@@ -484,6 +594,22 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentMessageDialogWithParams:clientState:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (FBLinkShareParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
         }
 
         /// <summary>
@@ -519,6 +645,22 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentMessageDialogWithLink:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (NSUrl url, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkHandler_Handle, url == null ? IntPtr.Zero : url.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
+        }
+
         /// <summary>
         /// The simplest link form. Only the URL goes to the dialog.
         /// </summary>
@@ -549,6 +691,24 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentMessageDialogWithLink:name:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (NSUrl url, string name, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsname = NSString.CreateNative (name);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkNameHandler_Handle, url == null ? IntPtr.Zero : url.Handle, nsname, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsname);
+        	return ret;
         }
 
         /// <summary>
@@ -584,6 +744,28 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentMessageDialogWithLink:name:caption:description:picture:clientState:handler:")]
+        public unsafe static FBAppCall PresentMessageDialog (NSUrl url, string name, string caption, string description, NSUrl picture, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsname = NSString.CreateNative (name);
+        	var nscaption = NSString.CreateNative (caption);
+        	var nsdescription = NSString.CreateNative (description);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkNameCaptionDescriptionPictureClientStateHandler_Handle, url == null ? IntPtr.Zero : url.Handle, nsname, nscaption, nsdescription, picture == null ? IntPtr.Zero : picture.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsname);
+        	NSString.ReleaseNative (nscaption);
+        	NSString.ReleaseNative (nsdescription);
+        	return ret;
+        }
+
         /// <summary>
         /// The full link form. Every argument goes to PresentMessageDialog in this exact order
         /// (url, name, caption, description, picture, clientState), and the order must match the
@@ -616,6 +798,24 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentOSIntegratedShareDialogModallyFrom:initialText:image:url:handler:")]
+        public unsafe static bool PresentOSIntegratedShareDialogModally (UIViewController viewController, string initialText, UIImage image, NSUrl url, FBOSIntegratedShareDialogHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsinitialText = NSString.CreateNative (initialText);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
+        	bool ret;
+        	ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromInitialTextImageUrlHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, nsinitialText, image == null ? IntPtr.Zero : image.Handle, url == null ? IntPtr.Zero : url.Handle, (IntPtr) block_ptr_handler);
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsinitialText);
+        	return ret;
         }
 
         /// <summary>
@@ -654,6 +854,30 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentOSIntegratedShareDialogModallyFrom:initialText:images:urls:handler:")]
+        public unsafe static bool PresentOSIntegratedShareDialogModally (UIViewController viewController, string initialText, UIImage[] images, NSUrl[] urls, FBOSIntegratedShareDialogHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsinitialText = NSString.CreateNative (initialText);
+        	var nsa_images = images == null ? null : NSArray.FromNSObjects (images);
+        	var nsa_urls = urls == null ? null : NSArray.FromNSObjects (urls);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
+        	bool ret;
+        	ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromInitialTextImagesUrlsHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, nsinitialText, nsa_images == null ? IntPtr.Zero : nsa_images.Handle, nsa_urls == null ? IntPtr.Zero : nsa_urls.Handle, (IntPtr) block_ptr_handler);
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsinitialText);
+        	if (nsa_images != null)
+        		nsa_images.Dispose ();
+        	if (nsa_urls != null)
+        		nsa_urls.Dispose ();
+        	return ret;
+        }
+
         /// <summary>
         /// Multi-item form. The images and urls arrays go through unchecked, so empty or null
         /// arrays are left to the underlying call.
@@ -685,6 +909,30 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (result);
             });
             return tcs.Task;
+        }
+
+        [Export ("presentOSIntegratedShareDialogModallyFrom:session:initialText:images:urls:handler:")]
+        public unsafe static bool PresentOSIntegratedShareDialogModally (UIViewController viewController, FBSession session, string initialText, UIImage[] images, NSUrl[] urls, FBOSIntegratedShareDialogHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsinitialText = NSString.CreateNative (initialText);
+        	var nsa_images = images == null ? null : NSArray.FromNSObjects (images);
+        	var nsa_urls = urls == null ? null : NSArray.FromNSObjects (urls);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
+        	bool ret;
+        	ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromSessionInitialTextImagesUrlsHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, session == null ? IntPtr.Zero : session.Handle, nsinitialText, nsa_images == null ? IntPtr.Zero : nsa_images.Handle, nsa_urls == null ? IntPtr.Zero : nsa_urls.Handle, (IntPtr) block_ptr_handler);
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsinitialText);
+        	if (nsa_images != null)
+        		nsa_images.Dispose ();
+        	if (nsa_urls != null)
+        		nsa_urls.Dispose ();
+        	return ret;
         }
 
         /// <summary>
@@ -720,6 +968,22 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentShareDialogWithParams:clientState:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (FBLinkShareParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
+        }
+
         /// <summary>
         /// Share dialog counterpart of the message dialog wrappers. The completion logic is
         /// identical: an error faults the task, and otherwise call and results are wrapped.
@@ -751,6 +1015,22 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentShareDialogWithLink:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (NSUrl link, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkHandler_Handle, link == null ? IntPtr.Zero : link.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
         }
 
         /// <summary>
@@ -785,6 +1065,24 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentShareDialogWithLink:name:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (NSUrl link, string name, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsname = NSString.CreateNative (name);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkNameHandler_Handle, link == null ? IntPtr.Zero : link.Handle, nsname, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsname);
+        	return ret;
+        }
+
         /// <summary>
         /// Link with a name, passed through without checking.
         /// </summary>
@@ -815,6 +1113,28 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentShareDialogWithLink:name:caption:description:picture:clientState:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (NSUrl link, string name, string caption, string description, NSUrl picture, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsname = NSString.CreateNative (name);
+        	var nscaption = NSString.CreateNative (caption);
+        	var nsdescription = NSString.CreateNative (description);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkNameCaptionDescriptionPictureClientStateHandler_Handle, link == null ? IntPtr.Zero : link.Handle, nsname, nscaption, nsdescription, picture == null ? IntPtr.Zero : picture.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsname);
+        	NSString.ReleaseNative (nscaption);
+        	NSString.ReleaseNative (nsdescription);
+        	return ret;
         }
 
         /// <summary>
@@ -850,6 +1170,22 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentShareDialogWithPhotoParams:clientState:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (FBPhotoParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotoParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
+        }
+
         /// <summary>
         /// Photo-parameters variant of the share dialog.
         /// </summary>
@@ -880,6 +1216,25 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentShareDialogWithPhotos:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (UIImage[] photos, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotosHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	if (nsa_photos != null)
+        		nsa_photos.Dispose ();
+        	return ret;
         }
 
         /// <summary>
@@ -914,6 +1269,25 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentShareDialogWithPhotos:clientState:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (UIImage[] photos, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotosClientStateHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	if (nsa_photos != null)
+        		nsa_photos.Dispose ();
+        	return ret;
+        }
+
         /// <summary>
         /// Photos with client state, which is forwarded unchanged.
         /// </summary>
@@ -944,6 +1318,22 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentShareDialogWithOpenGraphActionParams:clientState:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (FBOpenGraphActionParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	return ret;
         }
 
         /// <summary>
@@ -979,6 +1369,26 @@ namespace MonoTouch.FacebookConnect
             return tcs.Task;
         }
 
+        [Export ("presentShareDialogWithOpenGraphAction:actionType:previewPropertyName:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsactionType = NSString.CreateNative (actionType);
+        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionActionTypePreviewPropertyNameHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsactionType);
+        	NSString.ReleaseNative (nspreviewPropertyName);
+        	return ret;
+        }
+
         /// <summary>
         /// Open Graph action object with its action type and preview property name, with no client
         /// state.
@@ -1010,6 +1420,26 @@ namespace MonoTouch.FacebookConnect
                     tcs.SetResult (new FBDialogAppCallResult (call, results));
             });
             return tcs.Task;
+        }
+
+        [Export ("presentShareDialogWithOpenGraphAction:actionType:previewPropertyName:clientState:handler:")]
+        public unsafe static FBAppCall PresentShareDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
+        {
+        	if (handler == null)
+        		throw new ArgumentNullException ("handler");
+        	var nsactionType = NSString.CreateNative (actionType);
+        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+        	BlockLiteral *block_ptr_handler;
+        	BlockLiteral block_handler;
+        	block_handler = new BlockLiteral ();
+        	block_ptr_handler = &block_handler;
+        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+        	FBAppCall ret;
+        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionActionTypePreviewPropertyNameClientStateHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+        	block_ptr_handler->CleanupBlock ();
+        	NSString.ReleaseNative (nsactionType);
+        	NSString.ReleaseNative (nspreviewPropertyName);
+        	return ret;
         }
 
         /// <summary>

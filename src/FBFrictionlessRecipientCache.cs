@@ -127,6 +127,24 @@ namespace MonoTouch.FacebookConnect
 			}
 		}
 
+		[Export ("prefetchAndCacheForSession:completionHandler:")]
+		public unsafe virtual void PrefetchAndCache (FBSession session, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr_IntPtr (this.Handle, selPrefetchAndCacheForSessionCompletionHandler_Handle, session == null ? IntPtr.Zero : session.Handle, (IntPtr) block_ptr_handler);
+			} else {
+				ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_IntPtr (this.SuperHandle, selPrefetchAndCacheForSessionCompletionHandler_Handle, session == null ? IntPtr.Zero : session.Handle, (IntPtr) block_ptr_handler);
+			}
+			block_ptr_handler->CleanupBlock ();
+		}
+
         public virtual Task<FBRequestResult> PrefetchAndCacheAsync (FBSession session)
         {
             var tcs = new TaskCompletionSource<FBRequestResult>();

@@ -770,6 +770,26 @@ namespace MonoTouch.FacebookConnect
 			return __ret;
 		}
 
+		[Export ("startWithCompletionHandler:")]
+		public unsafe virtual FBRequestConnection Start (FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			if (IsDirectBinding) {
+				ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr (this.Handle, selStartWithCompletionHandler_Handle, (IntPtr) block_ptr_handler));
+			} else {
+				ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSendSuper_IntPtr (this.SuperHandle, selStartWithCompletionHandler_Handle, (IntPtr) block_ptr_handler));
+			}
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public virtual Task<FBRequestResult> StartAsync ()
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();

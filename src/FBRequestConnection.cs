@@ -216,6 +216,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForDeleteObjectCompletionHandler_ = "startForDeleteObject:completionHandler:";
 		static readonly IntPtr selStartForDeleteObjectCompletionHandler_Handle = Selector.GetHandle ("startForDeleteObject:completionHandler:");
+		[Export ("startForDeleteObject:completionHandler:")]
+		public unsafe static FBRequestConnection DeleteObject (NSObject aObject, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForDeleteObjectCompletionHandler_Handle, aObject == null ? IntPtr.Zero : aObject.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		/// <summary>
 		/// Every Async method below follows one pattern. It starts the native request with a
 		/// handler that completes a TaskCompletionSource. A non-null NSError becomes an
@@ -268,6 +284,24 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartWithGraphPathCompletionHandler_ = "startWithGraphPath:completionHandler:";
 		static readonly IntPtr selStartWithGraphPathCompletionHandler_Handle = Selector.GetHandle ("startWithGraphPath:completionHandler:");
+		[Export ("startWithGraphPath:completionHandler:")]
+		public unsafe static FBRequestConnection GetFromGraphPath (string graphPath, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsgraphPath = NSString.CreateNative (graphPath);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartWithGraphPathCompletionHandler_Handle, nsgraphPath, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsgraphPath);
+			return ret;
+		}
+
 		public static Task<FBRequestResult> GetFromGraphPathAsync (
 			string graphPath)
 		{
@@ -302,6 +336,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForMeWithCompletionHandler_ = "startForMeWithCompletionHandler:";
 		static readonly IntPtr selStartForMeWithCompletionHandler_Handle = Selector.GetHandle ("startForMeWithCompletionHandler:");
+		[Export ("startForMeWithCompletionHandler:")]
+		public unsafe static FBRequestConnection GetMe (FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr (class_ptr, selStartForMeWithCompletionHandler_Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> GetMeAsync ()
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();
@@ -336,6 +386,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForMyFriendsWithCompletionHandler_ = "startForMyFriendsWithCompletionHandler:";
 		static readonly IntPtr selStartForMyFriendsWithCompletionHandler_Handle = Selector.GetHandle ("startForMyFriendsWithCompletionHandler:");
+		[Export ("startForMyFriendsWithCompletionHandler:")]
+		public unsafe static FBRequestConnection GetMyFriends (FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr (class_ptr, selStartForMyFriendsWithCompletionHandler_Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> GetMyFriendsAsync ()
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();
@@ -366,6 +432,24 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForPostWithGraphPathGraphObjectCompletionHandler_ = "startForPostWithGraphPath:graphObject:completionHandler:";
 		static readonly IntPtr selStartForPostWithGraphPathGraphObjectCompletionHandler_Handle = Selector.GetHandle ("startForPostWithGraphPath:graphObject:completionHandler:");
+		[Export ("startForPostWithGraphPath:graphObject:completionHandler:")]
+		public unsafe static FBRequestConnection PostGraphPath (string graphPath, IFBGraphObjectProtocol graphObject, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsgraphPath = NSString.CreateNative (graphPath);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selStartForPostWithGraphPathGraphObjectCompletionHandler_Handle, nsgraphPath, graphObject == null ? IntPtr.Zero : graphObject.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsgraphPath);
+			return ret;
+		}
+
 		public static Task<FBRequestResult> PostGraphPathAsync (
 			string graphPath, IFBGraphObjectProtocol graphObject)
 		{
@@ -400,6 +484,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForPostOpenGraphObjectCompletionHandler_ = "startForPostOpenGraphObject:completionHandler:";
 		static readonly IntPtr selStartForPostOpenGraphObjectCompletionHandler_Handle = Selector.GetHandle ("startForPostOpenGraphObject:completionHandler:");
+		[Export ("startForPostOpenGraphObject:completionHandler:")]
+		public unsafe static FBRequestConnection PostOpenGraphObject (IFBOpenGraphObject aObject, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForPostOpenGraphObjectCompletionHandler_Handle, aObject == null ? IntPtr.Zero : aObject.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> PostOpenGraphObjectAsync (
 			IFBOpenGraphObject aObject)
 		{
@@ -434,6 +534,28 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForPostOpenGraphObjectWithTypeTitleImageUrlDescriptionObjectPropertiesCompletionHandler_ = "startForPostOpenGraphObjectWithType:title:image:url:description:objectProperties:completionHandler:";
 		static readonly IntPtr selStartForPostOpenGraphObjectWithTypeTitleImageUrlDescriptionObjectPropertiesCompletionHandler_Handle = Selector.GetHandle ("startForPostOpenGraphObjectWithType:title:image:url:description:objectProperties:completionHandler:");
+		[Export ("startForPostOpenGraphObjectWithType:title:image:url:description:objectProperties:completionHandler:")]
+		public unsafe static FBRequestConnection PostOpenGraphObject (string aType, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsaType = NSString.CreateNative (aType);
+			var nstitle = NSString.CreateNative (title);
+			var nsdescription = NSString.CreateNative (description);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selStartForPostOpenGraphObjectWithTypeTitleImageUrlDescriptionObjectPropertiesCompletionHandler_Handle, nsaType, nstitle, image == null ? IntPtr.Zero : image.Handle, url == null ? IntPtr.Zero : url.Handle, nsdescription, objectProperties == null ? IntPtr.Zero : objectProperties.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsaType);
+			NSString.ReleaseNative (nstitle);
+			NSString.ReleaseNative (nsdescription);
+			return ret;
+		}
+
 		public static Task<FBRequestResult> PostOpenGraphObjectAsync (
 			string aType, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties)
 		{
@@ -455,7 +577,7 @@ namespace MonoTouch.FacebookConnect {
 		/// synchronous call returns the request object.
 		/// </summary>
 		public static Task<FBRequestResult> PostOpenGraphObjectAsync (
-			string aType, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, out FBRequest _result)
+			string aType, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, out FBRequestConnection _result)
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();
 			_result = PostOpenGraphObject (
@@ -472,6 +594,24 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForPostStatusUpdateCompletionHandler_ = "startForPostStatusUpdate:completionHandler:";
 		static readonly IntPtr selStartForPostStatusUpdateCompletionHandler_Handle = Selector.GetHandle ("startForPostStatusUpdate:completionHandler:");
+		[Export ("startForPostStatusUpdate:completionHandler:")]
+		public unsafe static FBRequestConnection PostStatusUpdate (string message, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsmessage = NSString.CreateNative (message);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForPostStatusUpdateCompletionHandler_Handle, nsmessage, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsmessage);
+			return ret;
+		}
+
 		public static Task<FBRequestResult> PostStatusUpdateAsync (
 			string message)
 		{
@@ -506,6 +646,27 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForPostStatusUpdatePlaceTagsCompletionHandler_ = "startForPostStatusUpdate:place:tags:completionHandler:";
 		static readonly IntPtr selStartForPostStatusUpdatePlaceTagsCompletionHandler_Handle = Selector.GetHandle ("startForPostStatusUpdate:place:tags:completionHandler:");
+		[Export ("startForPostStatusUpdate:place:tags:completionHandler:")]
+		public unsafe static FBRequestConnection PostStatusUpdate (string message, NSObject place, NSObject[] tags, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsmessage = NSString.CreateNative (message);
+			var nsa_tags = tags == null ? null : NSArray.FromNSObjects (tags);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selStartForPostStatusUpdatePlaceTagsCompletionHandler_Handle, nsmessage, place == null ? IntPtr.Zero : place.Handle, nsa_tags == null ? IntPtr.Zero : nsa_tags.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsmessage);
+			if (nsa_tags != null)
+				nsa_tags.Dispose ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> PostStatusUpdateAsync (
 			string message, NSObject place, NSObject[] tags)
 		{
@@ -556,6 +717,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForCustomAudienceThirdPartyIDCompletionHandler_ = "startForCustomAudienceThirdPartyID:completionHandler:";
 		static readonly IntPtr selStartForCustomAudienceThirdPartyIDCompletionHandler_Handle = Selector.GetHandle ("startForCustomAudienceThirdPartyID:completionHandler:");
+		[Export ("startForCustomAudienceThirdPartyID:completionHandler:")]
+		public unsafe static FBRequestConnection StartCustomAudienceThirdPartyID (FBSession session, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForCustomAudienceThirdPartyIDCompletionHandler_Handle, session == null ? IntPtr.Zero : session.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> StartCustomAudienceThirdPartyIDAsync (
 			FBSession session)
 		{
@@ -590,6 +767,24 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForPlacesSearchAtCoordinateRadiusInMetersResultsLimitSearchTextCompletionHandler_ = "startForPlacesSearchAtCoordinate:radiusInMeters:resultsLimit:searchText:completionHandler:";
 		static readonly IntPtr selStartForPlacesSearchAtCoordinateRadiusInMetersResultsLimitSearchTextCompletionHandler_Handle = Selector.GetHandle ("startForPlacesSearchAtCoordinate:radiusInMeters:resultsLimit:searchText:completionHandler:");
+		[Export ("startForPlacesSearchAtCoordinate:radiusInMeters:resultsLimit:searchText:completionHandler:")]
+		public unsafe static FBRequestConnection StartPlacesSearchAtCoordinate (CLLocationCoordinate2D coordinate, int radius, int limit, string searchText, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nssearchText = NSString.CreateNative (searchText);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (ApiDefinition.Messaging.IntPtr_objc_msgSend_CLLocationCoordinate2D_int_int_IntPtr_IntPtr (class_ptr, selStartForPlacesSearchAtCoordinateRadiusInMetersResultsLimitSearchTextCompletionHandler_Handle, coordinate, radius, limit, nssearchText, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nssearchText);
+			return ret;
+		}
+
 		/// <summary>
 		/// Radius and limit are passed as ints without range checks. Zero or negative values reach
 		/// the native call unchanged.
@@ -628,6 +823,26 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartWithGraphPathParametersHTTPMethodCompletionHandler_ = "startWithGraphPath:parameters:HTTPMethod:completionHandler:";
 		static readonly IntPtr selStartWithGraphPathParametersHTTPMethodCompletionHandler_Handle = Selector.GetHandle ("startWithGraphPath:parameters:HTTPMethod:completionHandler:");
+		[Export ("startWithGraphPath:parameters:HTTPMethod:completionHandler:")]
+		public unsafe static FBRequestConnection StartWithGraphPath (string graphPath, NSDictionary parameters, string HTTPMethod, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsgraphPath = NSString.CreateNative (graphPath);
+			var nsHTTPMethod = NSString.CreateNative (HTTPMethod);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selStartWithGraphPathParametersHTTPMethodCompletionHandler_Handle, nsgraphPath, parameters == null ? IntPtr.Zero : parameters.Handle, nsHTTPMethod, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsgraphPath);
+			NSString.ReleaseNative (nsHTTPMethod);
+			return ret;
+		}
+
 		/// <summary>
 		/// The HTTP method is a plain string, such as "GET" or "POST", passed unchanged. Validation
 		/// happens natively.
@@ -666,6 +881,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForUpdateOpenGraphObjectCompletionHandler_ = "startForUpdateOpenGraphObject:completionHandler:";
 		static readonly IntPtr selStartForUpdateOpenGraphObjectCompletionHandler_Handle = Selector.GetHandle ("startForUpdateOpenGraphObject:completionHandler:");
+		[Export ("startForUpdateOpenGraphObject:completionHandler:")]
+		public unsafe static FBRequestConnection UpdateOpenGraphObject (IFBOpenGraphObject aObject, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForUpdateOpenGraphObjectCompletionHandler_Handle, aObject == null ? IntPtr.Zero : aObject.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> UpdateOpenGraphObjectAsync (
 			IFBOpenGraphObject aObject)
 		{
@@ -687,7 +918,7 @@ namespace MonoTouch.FacebookConnect {
 		/// connection.
 		/// </summary>
 		public static Task<FBRequestResult> UpdateOpenGraphObjectAsync (
-			IFBOpenGraphObject aObject, out FBRequest _result)
+			IFBOpenGraphObject aObject, out FBRequestConnection _result)
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();
 			_result = UpdateOpenGraphObject (
@@ -704,6 +935,26 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForUpdateOpenGraphObjectWithIdTitleImageUrlDescriptionObjectPropertiesCompletionHandler_ = "startForUpdateOpenGraphObjectWithId:title:image:url:description:objectProperties:completionHandler:";
 		static readonly IntPtr selStartForUpdateOpenGraphObjectWithIdTitleImageUrlDescriptionObjectPropertiesCompletionHandler_Handle = Selector.GetHandle ("startForUpdateOpenGraphObjectWithId:title:image:url:description:objectProperties:completionHandler:");
+		[Export ("startForUpdateOpenGraphObjectWithId:title:image:url:description:objectProperties:completionHandler:")]
+		public unsafe static FBRequestConnection UpdateOpenGraphObject (NSObject objectId, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nstitle = NSString.CreateNative (title);
+			var nsdescription = NSString.CreateNative (description);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selStartForUpdateOpenGraphObjectWithIdTitleImageUrlDescriptionObjectPropertiesCompletionHandler_Handle, objectId == null ? IntPtr.Zero : objectId.Handle, nstitle, image == null ? IntPtr.Zero : image.Handle, url == null ? IntPtr.Zero : url.Handle, nsdescription, objectProperties == null ? IntPtr.Zero : objectProperties.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nstitle);
+			NSString.ReleaseNative (nsdescription);
+			return ret;
+		}
+
 		public static Task<FBRequestResult> UpdateOpenGraphObjectAsync (
 			NSObject objectId, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties)
 		{
@@ -721,7 +972,7 @@ namespace MonoTouch.FacebookConnect {
 		}	
 		
 		public static Task<FBRequestResult> UpdateOpenGraphObjectAsync (
-			NSObject objectId, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, out FBRequest _result)
+			NSObject objectId, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, out FBRequestConnection _result)
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();
 			_result = UpdateOpenGraphObject (
@@ -738,6 +989,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForUploadPhotoCompletionHandler_ = "startForUploadPhoto:completionHandler:";
 		static readonly IntPtr selStartForUploadPhotoCompletionHandler_Handle = Selector.GetHandle ("startForUploadPhoto:completionHandler:");
+		[Export ("startForUploadPhoto:completionHandler:")]
+		public unsafe static FBRequestConnection UploadPhoto (UIImage photo, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForUploadPhotoCompletionHandler_Handle, photo == null ? IntPtr.Zero : photo.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> UploadPhotoAsync (
 			UIImage photo)
 		{
@@ -772,6 +1039,22 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selStartForUploadStagingResourceWithImageCompletionHandler_ = "startForUploadStagingResourceWithImage:completionHandler:";
 		static readonly IntPtr selStartForUploadStagingResourceWithImageCompletionHandler_Handle = Selector.GetHandle ("startForUploadStagingResourceWithImage:completionHandler:");
+		[Export ("startForUploadStagingResourceWithImage:completionHandler:")]
+		public unsafe static FBRequestConnection UploadStagingResource (UIImage image, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			FBRequestConnection ret;
+			ret = Runtime.GetNSObject<FBRequestConnection> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selStartForUploadStagingResourceWithImageCompletionHandler_Handle, image == null ? IntPtr.Zero : image.Handle, (IntPtr) block_ptr_handler));
+			block_ptr_handler->CleanupBlock ();
+			return ret;
+		}
+
 		public static Task<FBRequestResult> UploadStagingResourceAsync (
 			UIImage image)
 		{
@@ -792,7 +1075,7 @@ namespace MonoTouch.FacebookConnect {
 		/// The out value here is an FBRequest, matching the synchronous staging upload.
 		/// </summary>
 		public static Task<FBRequestResult> UploadStagingResourceAsync (
-			UIImage image, out FBRequest _result)
+			UIImage image, out FBRequestConnection _result)
 		{
 			var tcs = new TaskCompletionSource<FBRequestResult> ();
 			_result = UploadStagingResource (

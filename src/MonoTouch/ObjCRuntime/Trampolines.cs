@@ -16,7 +16,7 @@ namespace MonoTouch.ObjCRuntime {
 	/// signature, an SD class holding the static handler, and an NI class wrapping a native block
 	/// as a managed delegate.
 	/// </summary>
-	internal static class Trampolines {
+	internal static partial class Trampolines {
 		/// <summary>
 		/// Cdecl must match how the native side calls the block's invoke function; another
 		/// convention would corrupt the arguments.

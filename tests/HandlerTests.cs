@@ -1,0 +1,35 @@
+using System.Threading.Tasks;
+using MonoTouch.FacebookConnect;
+using MonoTouch.Foundation;
+using Xunit;
+
+// The stand-in calls each block once with an NSError, as the SDK does when Facebook can't be reached.
+public class HandlerTests {
+	[Fact]
+	public void GraphRequestHandlerGetsTheError ()
+	{
+		NSError error = null;
+		FBRequestConnection.GetFromGraphPath ("me/friends", (connection, result, e) => error = e);
+
+		Assert.Equal ("com.facebook.sdk", error.Domain);
+		Assert.Contains ("startWithGraphPath:completionHandler:", error.LocalizedDescription);
+	}
+
+	[Fact]
+	public async Task RequestTaskFaultsWithTheError ()
+	{
+		var request = new FBRequest (null, "me");
+		var ex = await Assert.ThrowsAsync<NSErrorException> (() => request.StartAsync ());
+		Assert.Contains ("startWithCompletionHandler:", ex.Error.LocalizedDescription);
+	}
+
+	[Fact]
+	public async Task LinkShareDialogHandlerGetsTheError ()
+	{
+		NSError error = null;
+		FBDialogs.PresentShareDialog (new FBLinkShareParams (), null, (call, results, e) => error = e);
+		Assert.Equal ("com.facebook.sdk", error.Domain);
+
+		await Assert.ThrowsAsync<NSErrorException> (() => FBDialogs.PresentShareDialogAsync (new NSUrl ("https://example.com/"), "Example"));
+	}
+}
