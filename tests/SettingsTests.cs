@@ -2,6 +2,9 @@ using MonoTouch.FacebookConnect;
 using MonoTouch.ObjCRuntime;
 using Xunit;
 
+// The stand-in runtime, like the host's main thread, runs one message at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
 public class SettingsTests {
 	[Fact]
 	public void SettingsRoundTripThroughTheClassObject ()
