@@ -33,4 +33,17 @@ public class DelegateTests {
 
 		Assert.Equal ("Ada", user.GetName ());
 	}
+
+	class TooltipDelegate : FBLoginTooltipViewDelegate {
+		public override bool ShouldAppear (FBLoginTooltipView view, bool appIsEligible) => !appIsEligible;
+	}
+
+	[Fact]
+	public void LoginTooltipAsksItsDelegate ()
+	{
+		var tooltip = new FBLoginTooltipView { Delegate = new TooltipDelegate () };
+
+		Assert.False (Messaging.bool_objc_msgSend_IntPtr_bool (DelegateOf (tooltip), Selector.GetHandle ("loginTooltipView:shouldAppear:"), tooltip.Handle, true));
+		Assert.True (Messaging.bool_objc_msgSend_IntPtr_bool (DelegateOf (tooltip), Selector.GetHandle ("loginTooltipView:shouldAppear:"), tooltip.Handle, false));
+	}
 }
