@@ -376,47 +376,6 @@ namespace MonoTouch.FacebookConnect {
 				throw new ArgumentNullException ("location");
 			Messaging.void_objc_msgSend_IntPtr (This.Handle, Selector.GetHandle ("setLocation:"), location.Handle);
 		}
-
-		public static uint GetCount (this IFBGraphUser This)
-		{
-			return Messaging.UInt32_objc_msgSend (This.Handle, Selector.GetHandle ("count"));
-		}
-
-		public static NSEnumerator GetKeyEnumerator (this IFBGraphUser This)
-		{
-			return Runtime.GetNSObject<NSEnumerator> (Messaging.IntPtr_objc_msgSend (This.Handle, Selector.GetHandle ("keyEnumerator")));
-		}
-
-		public static NSObject ObjectForKey (this IFBGraphUser This, string aKey)
-		{
-			if (aKey == null)
-				throw new ArgumentNullException ("aKey");
-			var nsaKey = NSString.CreateNative (aKey);
-			var ret = Runtime.GetNSObject (Messaging.IntPtr_objc_msgSend_IntPtr (This.Handle, Selector.GetHandle ("objectForKey:"), nsaKey));
-			NSString.ReleaseNative (nsaKey);
-			return ret;
-		}
-
-		public static void SetObject (this IFBGraphUser This, NSObject anObject, string aKey)
-		{
-			if (anObject == null)
-				throw new ArgumentNullException ("anObject");
-			if (aKey == null)
-				throw new ArgumentNullException ("aKey");
-			var nsaKey = NSString.CreateNative (aKey);
-			Messaging.void_objc_msgSend_IntPtr_IntPtr (This.Handle, Selector.GetHandle ("setObject:forKey:"), anObject.Handle, nsaKey);
-			NSString.ReleaseNative (nsaKey);
-		}
-
-		public static NSObject RemoveObjectForKey (this IFBGraphUser This, string aKey)
-		{
-			if (aKey == null)
-				throw new ArgumentNullException ("aKey");
-			var nsaKey = NSString.CreateNative (aKey);
-			var ret = Runtime.GetNSObject (Messaging.IntPtr_objc_msgSend_IntPtr (This.Handle, Selector.GetHandle ("removeObjectForKey:"), nsaKey));
-			NSString.ReleaseNative (nsaKey);
-			return ret;
-		}
 	}
 
 	/// <summary>
