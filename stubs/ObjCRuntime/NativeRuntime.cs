@@ -19,7 +19,8 @@ namespace MonoTouch.ObjCRuntime {
 		public string Receiver;
 		public string Selector;
 		public object [] Arguments;
-		public override string ToString () => Receiver + " " + Selector + " (" + string.Join (", ", Arguments) + ")";
+		internal string Shown;
+		public override string ToString () => Receiver + " " + Selector + " (" + Shown + ")";
 	}
 
 	public static class NativeRuntime {
@@ -98,7 +99,7 @@ namespace MonoTouch.ObjCRuntime {
 			if (target == null)
 				return null;
 			lock (gate)
-				Sends.Add (new SentMessage { Receiver = target.ClassName, Selector = sel, Arguments = args });
+				Sends.Add (new SentMessage { Receiver = target.ClassName, Selector = sel, Arguments = args, Shown = string.Join (", ", args.Select (Show)) });
 
 			var obj = super ? null : Managed (receiver);
 			if (obj != null && ManagedMember (obj.GetType (), sel) is MemberInfo member)
@@ -138,6 +139,19 @@ namespace MonoTouch.ObjCRuntime {
 				Store (target, i == 0 && sel.StartsWith ("initWith") ? Key (parts [0], "initWith") : parts [i], args [i]);
 			Blocks.CallAll (sel, args);
 			return sel.StartsWith ("init") ? receiver : null;
+		}
+
+		// An argument as a reader knows it: a value object's value, another object's class, a block.
+		static string Show (object arg)
+		{
+			if (!(arg is IntPtr handle))
+				return arg?.ToString () ?? "nil";
+			var o = Get (handle);
+			if (handle == IntPtr.Zero)
+				return "nil";
+			if (o?.Value is IntPtr [] items)
+				return "[" + string.Join (", ", items.Select (i => Show (i))) + "]";
+			return o?.Value is string text ? "\"" + text + "\"" : o?.Value?.ToString () ?? o?.ClassName ?? (Blocks.Live.ContainsKey (handle) ? "block" : handle.ToString ());
 		}
 
 		// A stored object is retained, as a native strong or copied property would be.
