@@ -77,4 +77,31 @@ public class ViewControllerTests {
 
 		Assert.Same (controller, controller.Delegate is DoneDelegate d ? d.Sender : null);
 	}
+
+	class MyPictureView : FBProfilePictureView { }
+
+	// A subclass from another assembly is not a direct binding: its sends go to the superclass.
+	[Fact]
+	public void SubclassSendsThroughItsSuperclass ()
+	{
+		var view = new MyPictureView { ProfileID = "42" };
+
+		Assert.Equal ("42", view.ProfileID);
+	}
+
+	class ShowingDelegate : FBLoginViewDelegate {
+		public override void ShowingLoggedInUser (FBLoginView loginView) { }
+	}
+
+	// Subscribing to an event puts the view's own delegate in place of one set before.
+	[Fact]
+	public void LoginViewEventReplacesTheDelegate ()
+	{
+		var view = new FBLoginView { Delegate = new ShowingDelegate () };
+		Assert.IsType<ShowingDelegate> (view.Delegate);
+
+		view.ShowingLoggedOutUser += (s, e) => { };
+
+		Assert.IsNotType<ShowingDelegate> (view.Delegate);
+	}
 }
