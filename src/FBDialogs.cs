@@ -278,17 +278,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithOpenGraphActionParams:clientState:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (FBOpenGraphActionParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -338,21 +338,21 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithOpenGraphAction:actionType:previewPropertyName:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsactionType = NSString.CreateNative (actionType);
-        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionActionTypePreviewPropertyNameHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsactionType);
-        	NSString.ReleaseNative (nspreviewPropertyName);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsactionType = NSString.CreateNative (actionType);
+            var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionActionTypePreviewPropertyNameHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsactionType);
+            NSString.ReleaseNative (nspreviewPropertyName);
+            return ret;
         }
 
         /// <summary>
@@ -392,21 +392,21 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithOpenGraphAction:actionType:previewPropertyName:clientState:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsactionType = NSString.CreateNative (actionType);
-        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionActionTypePreviewPropertyNameClientStateHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsactionType);
-        	NSString.ReleaseNative (nspreviewPropertyName);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsactionType = NSString.CreateNative (actionType);
+            var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithOpenGraphActionActionTypePreviewPropertyNameClientStateHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsactionType);
+            NSString.ReleaseNative (nspreviewPropertyName);
+            return ret;
         }
 
         /// <summary>
@@ -446,17 +446,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithPhotoParams:clientState:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (FBPhotoParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotoParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotoParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -496,20 +496,20 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithPhotos:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (UIImage[] photos, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotosHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	if (nsa_photos != null)
-        		nsa_photos.Dispose ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotosHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            if (nsa_photos != null)
+                nsa_photos.Dispose ();
+            return ret;
         }
 
         /// <summary>
@@ -548,20 +548,20 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithPhotos:clientState:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (UIImage[] photos, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotosClientStateHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	if (nsa_photos != null)
-        		nsa_photos.Dispose ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithPhotosClientStateHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            if (nsa_photos != null)
+                nsa_photos.Dispose ();
+            return ret;
         }
 
         /// <summary>
@@ -599,17 +599,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithParams:clientState:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (FBLinkShareParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -648,17 +648,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithLink:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (NSUrl url, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkHandler_Handle, url == null ? IntPtr.Zero : url.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkHandler_Handle, url == null ? IntPtr.Zero : url.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -696,19 +696,19 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithLink:name:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (NSUrl url, string name, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsname = NSString.CreateNative (name);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkNameHandler_Handle, url == null ? IntPtr.Zero : url.Handle, nsname, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsname);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsname = NSString.CreateNative (name);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkNameHandler_Handle, url == null ? IntPtr.Zero : url.Handle, nsname, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsname);
+            return ret;
         }
 
         /// <summary>
@@ -747,23 +747,23 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentMessageDialogWithLink:name:caption:description:picture:clientState:handler:")]
         public unsafe static FBAppCall PresentMessageDialog (NSUrl url, string name, string caption, string description, NSUrl picture, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsname = NSString.CreateNative (name);
-        	var nscaption = NSString.CreateNative (caption);
-        	var nsdescription = NSString.CreateNative (description);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkNameCaptionDescriptionPictureClientStateHandler_Handle, url == null ? IntPtr.Zero : url.Handle, nsname, nscaption, nsdescription, picture == null ? IntPtr.Zero : picture.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsname);
-        	NSString.ReleaseNative (nscaption);
-        	NSString.ReleaseNative (nsdescription);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsname = NSString.CreateNative (name);
+            var nscaption = NSString.CreateNative (caption);
+            var nsdescription = NSString.CreateNative (description);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentMessageDialogWithLinkNameCaptionDescriptionPictureClientStateHandler_Handle, url == null ? IntPtr.Zero : url.Handle, nsname, nscaption, nsdescription, picture == null ? IntPtr.Zero : picture.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsname);
+            NSString.ReleaseNative (nscaption);
+            NSString.ReleaseNative (nsdescription);
+            return ret;
         }
 
         /// <summary>
@@ -803,19 +803,19 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentOSIntegratedShareDialogModallyFrom:initialText:image:url:handler:")]
         public unsafe static bool PresentOSIntegratedShareDialogModally (UIViewController viewController, string initialText, UIImage image, NSUrl url, FBOSIntegratedShareDialogHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsinitialText = NSString.CreateNative (initialText);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
-        	bool ret;
-        	ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromInitialTextImageUrlHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, nsinitialText, image == null ? IntPtr.Zero : image.Handle, url == null ? IntPtr.Zero : url.Handle, (IntPtr) block_ptr_handler);
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsinitialText);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsinitialText = NSString.CreateNative (initialText);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
+            bool ret;
+            ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromInitialTextImageUrlHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, nsinitialText, image == null ? IntPtr.Zero : image.Handle, url == null ? IntPtr.Zero : url.Handle, (IntPtr) block_ptr_handler);
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsinitialText);
+            return ret;
         }
 
         /// <summary>
@@ -857,25 +857,25 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentOSIntegratedShareDialogModallyFrom:initialText:images:urls:handler:")]
         public unsafe static bool PresentOSIntegratedShareDialogModally (UIViewController viewController, string initialText, UIImage[] images, NSUrl[] urls, FBOSIntegratedShareDialogHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsinitialText = NSString.CreateNative (initialText);
-        	var nsa_images = images == null ? null : NSArray.FromNSObjects (images);
-        	var nsa_urls = urls == null ? null : NSArray.FromNSObjects (urls);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
-        	bool ret;
-        	ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromInitialTextImagesUrlsHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, nsinitialText, nsa_images == null ? IntPtr.Zero : nsa_images.Handle, nsa_urls == null ? IntPtr.Zero : nsa_urls.Handle, (IntPtr) block_ptr_handler);
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsinitialText);
-        	if (nsa_images != null)
-        		nsa_images.Dispose ();
-        	if (nsa_urls != null)
-        		nsa_urls.Dispose ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsinitialText = NSString.CreateNative (initialText);
+            var nsa_images = images == null ? null : NSArray.FromNSObjects (images);
+            var nsa_urls = urls == null ? null : NSArray.FromNSObjects (urls);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
+            bool ret;
+            ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromInitialTextImagesUrlsHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, nsinitialText, nsa_images == null ? IntPtr.Zero : nsa_images.Handle, nsa_urls == null ? IntPtr.Zero : nsa_urls.Handle, (IntPtr) block_ptr_handler);
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsinitialText);
+            if (nsa_images != null)
+                nsa_images.Dispose ();
+            if (nsa_urls != null)
+                nsa_urls.Dispose ();
+            return ret;
         }
 
         /// <summary>
@@ -914,25 +914,25 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentOSIntegratedShareDialogModallyFrom:session:initialText:images:urls:handler:")]
         public unsafe static bool PresentOSIntegratedShareDialogModally (UIViewController viewController, FBSession session, string initialText, UIImage[] images, NSUrl[] urls, FBOSIntegratedShareDialogHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsinitialText = NSString.CreateNative (initialText);
-        	var nsa_images = images == null ? null : NSArray.FromNSObjects (images);
-        	var nsa_urls = urls == null ? null : NSArray.FromNSObjects (urls);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
-        	bool ret;
-        	ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromSessionInitialTextImagesUrlsHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, session == null ? IntPtr.Zero : session.Handle, nsinitialText, nsa_images == null ? IntPtr.Zero : nsa_images.Handle, nsa_urls == null ? IntPtr.Zero : nsa_urls.Handle, (IntPtr) block_ptr_handler);
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsinitialText);
-        	if (nsa_images != null)
-        		nsa_images.Dispose ();
-        	if (nsa_urls != null)
-        		nsa_urls.Dispose ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsinitialText = NSString.CreateNative (initialText);
+            var nsa_images = images == null ? null : NSArray.FromNSObjects (images);
+            var nsa_urls = urls == null ? null : NSArray.FromNSObjects (urls);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, handler);
+            bool ret;
+            ret = ApiDefinition.Messaging.bool_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentOSIntegratedShareDialogModallyFromSessionInitialTextImagesUrlsHandler_Handle, viewController == null ? IntPtr.Zero : viewController.Handle, session == null ? IntPtr.Zero : session.Handle, nsinitialText, nsa_images == null ? IntPtr.Zero : nsa_images.Handle, nsa_urls == null ? IntPtr.Zero : nsa_urls.Handle, (IntPtr) block_ptr_handler);
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsinitialText);
+            if (nsa_images != null)
+                nsa_images.Dispose ();
+            if (nsa_urls != null)
+                nsa_urls.Dispose ();
+            return ret;
         }
 
         /// <summary>
@@ -971,17 +971,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithParams:clientState:handler:")]
         public unsafe static FBAppCall PresentShareDialog (FBLinkShareParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -1020,17 +1020,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithLink:handler:")]
         public unsafe static FBAppCall PresentShareDialog (NSUrl link, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkHandler_Handle, link == null ? IntPtr.Zero : link.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkHandler_Handle, link == null ? IntPtr.Zero : link.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -1068,19 +1068,19 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithLink:name:handler:")]
         public unsafe static FBAppCall PresentShareDialog (NSUrl link, string name, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsname = NSString.CreateNative (name);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkNameHandler_Handle, link == null ? IntPtr.Zero : link.Handle, nsname, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsname);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsname = NSString.CreateNative (name);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkNameHandler_Handle, link == null ? IntPtr.Zero : link.Handle, nsname, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsname);
+            return ret;
         }
 
         /// <summary>
@@ -1118,23 +1118,23 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithLink:name:caption:description:picture:clientState:handler:")]
         public unsafe static FBAppCall PresentShareDialog (NSUrl link, string name, string caption, string description, NSUrl picture, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsname = NSString.CreateNative (name);
-        	var nscaption = NSString.CreateNative (caption);
-        	var nsdescription = NSString.CreateNative (description);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkNameCaptionDescriptionPictureClientStateHandler_Handle, link == null ? IntPtr.Zero : link.Handle, nsname, nscaption, nsdescription, picture == null ? IntPtr.Zero : picture.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsname);
-        	NSString.ReleaseNative (nscaption);
-        	NSString.ReleaseNative (nsdescription);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsname = NSString.CreateNative (name);
+            var nscaption = NSString.CreateNative (caption);
+            var nsdescription = NSString.CreateNative (description);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithLinkNameCaptionDescriptionPictureClientStateHandler_Handle, link == null ? IntPtr.Zero : link.Handle, nsname, nscaption, nsdescription, picture == null ? IntPtr.Zero : picture.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsname);
+            NSString.ReleaseNative (nscaption);
+            NSString.ReleaseNative (nsdescription);
+            return ret;
         }
 
         /// <summary>
@@ -1173,17 +1173,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithPhotoParams:clientState:handler:")]
         public unsafe static FBAppCall PresentShareDialog (FBPhotoParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotoParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotoParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -1221,20 +1221,20 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithPhotos:handler:")]
         public unsafe static FBAppCall PresentShareDialog (UIImage[] photos, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotosHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	if (nsa_photos != null)
-        		nsa_photos.Dispose ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotosHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            if (nsa_photos != null)
+                nsa_photos.Dispose ();
+            return ret;
         }
 
         /// <summary>
@@ -1272,20 +1272,20 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithPhotos:clientState:handler:")]
         public unsafe static FBAppCall PresentShareDialog (UIImage[] photos, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotosClientStateHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	if (nsa_photos != null)
-        		nsa_photos.Dispose ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsa_photos = photos == null ? null : NSArray.FromNSObjects (photos);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithPhotosClientStateHandler_Handle, nsa_photos == null ? IntPtr.Zero : nsa_photos.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            if (nsa_photos != null)
+                nsa_photos.Dispose ();
+            return ret;
         }
 
         /// <summary>
@@ -1323,17 +1323,17 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithOpenGraphActionParams:clientState:handler:")]
         public unsafe static FBAppCall PresentShareDialog (FBOpenGraphActionParams aParams, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionParamsClientStateHandler_Handle, aParams == null ? IntPtr.Zero : aParams.Handle, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            return ret;
         }
 
         /// <summary>
@@ -1372,21 +1372,21 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithOpenGraphAction:actionType:previewPropertyName:handler:")]
         public unsafe static FBAppCall PresentShareDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsactionType = NSString.CreateNative (actionType);
-        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionActionTypePreviewPropertyNameHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsactionType);
-        	NSString.ReleaseNative (nspreviewPropertyName);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsactionType = NSString.CreateNative (actionType);
+            var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionActionTypePreviewPropertyNameHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsactionType);
+            NSString.ReleaseNative (nspreviewPropertyName);
+            return ret;
         }
 
         /// <summary>
@@ -1425,21 +1425,21 @@ namespace MonoTouch.FacebookConnect
         [Export ("presentShareDialogWithOpenGraphAction:actionType:previewPropertyName:clientState:handler:")]
         public unsafe static FBAppCall PresentShareDialog (IFBOpenGraphAction action, string actionType, string previewPropertyName, NSDictionary clientState, FBDialogAppCallCompletionHandler handler)
         {
-        	if (handler == null)
-        		throw new ArgumentNullException ("handler");
-        	var nsactionType = NSString.CreateNative (actionType);
-        	var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
-        	BlockLiteral *block_ptr_handler;
-        	BlockLiteral block_handler;
-        	block_handler = new BlockLiteral ();
-        	block_ptr_handler = &block_handler;
-        	block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
-        	FBAppCall ret;
-        	ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionActionTypePreviewPropertyNameClientStateHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
-        	block_ptr_handler->CleanupBlock ();
-        	NSString.ReleaseNative (nsactionType);
-        	NSString.ReleaseNative (nspreviewPropertyName);
-        	return ret;
+            if (handler == null)
+                throw new ArgumentNullException ("handler");
+            var nsactionType = NSString.CreateNative (actionType);
+            var nspreviewPropertyName = NSString.CreateNative (previewPropertyName);
+            BlockLiteral *block_ptr_handler;
+            BlockLiteral block_handler;
+            block_handler = new BlockLiteral ();
+            block_ptr_handler = &block_handler;
+            block_handler.SetupBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, handler);
+            FBAppCall ret;
+            ret = Runtime.GetNSObject<FBAppCall> (ApiDefinition.Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selPresentShareDialogWithOpenGraphActionActionTypePreviewPropertyNameClientStateHandler_Handle, action == null ? IntPtr.Zero : action.Handle, nsactionType, nspreviewPropertyName, clientState == null ? IntPtr.Zero : clientState.Handle, (IntPtr) block_ptr_handler));
+            block_ptr_handler->CleanupBlock ();
+            NSString.ReleaseNative (nsactionType);
+            NSString.ReleaseNative (nspreviewPropertyName);
+            return ret;
         }
 
         /// <summary>
