@@ -26,6 +26,13 @@ public class HandlerTests {
 	}
 
 	[Fact]
+	public async Task RecipientCachePrefetchFaultsWithTheError ()
+	{
+		var ex = await Assert.ThrowsAsync<NSErrorException> (() => new FBFrictionlessRecipientCache ().PrefetchAndCacheAsync (null));
+		Assert.Contains ("prefetchAndCacheForSession:completionHandler:", ex.Error.LocalizedDescription);
+	}
+
+	[Fact]
 	public async Task LinkShareDialogHandlerGetsTheError ()
 	{
 		NSError error = null;
