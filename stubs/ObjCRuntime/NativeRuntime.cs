@@ -146,9 +146,9 @@ namespace MonoTouch.ObjCRuntime {
 		{
 			if (!(arg is IntPtr handle))
 				return arg?.ToString () ?? "nil";
-			var o = Get (handle);
 			if (handle == IntPtr.Zero)
 				return "nil";
+			var o = Get (handle);
 			if (o?.Value is IntPtr [] items)
 				return "[" + string.Join (", ", items.Select (i => Show (i))) + "]";
 			return o?.Value is string text ? "\"" + text + "\"" : o?.Value?.ToString () ?? o?.ClassName ?? (Blocks.Live.ContainsKey (handle) ? "block" : handle.ToString ());
