@@ -87,10 +87,65 @@ namespace MonoTouch.FacebookConnect {
 		
 		const string selAddRequestCompletionHandler_ = "addRequest:completionHandler:";
 		static readonly IntPtr selAddRequestCompletionHandler_Handle = Selector.GetHandle ("addRequest:completionHandler:");
+		[Export ("addRequest:completionHandler:")]
+		public unsafe virtual void AddRequest (FBRequest request, FBRequestHandler handler)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			if (IsDirectBinding) {
+				global::MonoTouch.ObjCRuntime.Messaging.void_objc_msgSend_IntPtr_IntPtr (this.Handle, selAddRequestCompletionHandler_Handle, request == null ? IntPtr.Zero : request.Handle, (IntPtr) block_ptr_handler);
+			} else {
+				ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_IntPtr (this.SuperHandle, selAddRequestCompletionHandler_Handle, request == null ? IntPtr.Zero : request.Handle, (IntPtr) block_ptr_handler);
+			}
+			block_ptr_handler->CleanupBlock ();
+		}
+		
 		const string selAddRequestCompletionHandlerBatchEntryName_ = "addRequest:completionHandler:batchEntryName:";
 		static readonly IntPtr selAddRequestCompletionHandlerBatchEntryName_Handle = Selector.GetHandle ("addRequest:completionHandler:batchEntryName:");
+		[Export ("addRequest:completionHandler:batchEntryName:")]
+		public unsafe virtual void AddRequest (FBRequest request, FBRequestHandler handler, string batchEntryName)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var nsbatchEntryName = NSString.CreateNative (batchEntryName);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			if (IsDirectBinding) {
+				ApiDefinition.Messaging.void_objc_msgSend_IntPtr_IntPtr_IntPtr (this.Handle, selAddRequestCompletionHandlerBatchEntryName_Handle, request == null ? IntPtr.Zero : request.Handle, (IntPtr) block_ptr_handler, nsbatchEntryName);
+			} else {
+				ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_IntPtr_IntPtr (this.SuperHandle, selAddRequestCompletionHandlerBatchEntryName_Handle, request == null ? IntPtr.Zero : request.Handle, (IntPtr) block_ptr_handler, nsbatchEntryName);
+			}
+			block_ptr_handler->CleanupBlock ();
+			NSString.ReleaseNative (nsbatchEntryName);
+		}
+		
 		const string selAddRequestCompletionHandlerBatchParameters_ = "addRequest:completionHandler:batchParameters:";
 		static readonly IntPtr selAddRequestCompletionHandlerBatchParameters_Handle = Selector.GetHandle ("addRequest:completionHandler:batchParameters:");
+		[Export ("addRequest:completionHandler:batchParameters:")]
+		public unsafe virtual void AddRequest (FBRequest request, FBRequestHandler handler, NSDictionary batchParameters)
+		{
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBRequestHandler.Handler, handler);
+			if (IsDirectBinding) {
+				ApiDefinition.Messaging.void_objc_msgSend_IntPtr_IntPtr_IntPtr (this.Handle, selAddRequestCompletionHandlerBatchParameters_Handle, request == null ? IntPtr.Zero : request.Handle, (IntPtr) block_ptr_handler, batchParameters == null ? IntPtr.Zero : batchParameters.Handle);
+			} else {
+				ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_IntPtr_IntPtr (this.SuperHandle, selAddRequestCompletionHandlerBatchParameters_Handle, request == null ? IntPtr.Zero : request.Handle, (IntPtr) block_ptr_handler, batchParameters == null ? IntPtr.Zero : batchParameters.Handle);
+			}
+			block_ptr_handler->CleanupBlock ();
+		}
 		
 		const string selErrorBehavior = "errorBehavior";
 		static readonly IntPtr selErrorBehaviorHandle = Selector.GetHandle ("errorBehavior");
@@ -573,8 +628,7 @@ namespace MonoTouch.FacebookConnect {
 		}	
 		
 		/// <summary>
-		/// This overload hands back an FBRequest, not a connection, because the matching
-		/// synchronous call returns the request object.
+		/// This overload also hands back the connection that the matching synchronous call returns.
 		/// </summary>
 		public static Task<FBRequestResult> PostOpenGraphObjectAsync (
 			string aType, string title, NSObject image, NSObject url, string description, NSDictionary objectProperties, out FBRequestConnection _result)

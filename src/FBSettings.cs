@@ -26,7 +26,7 @@ namespace MonoTouch.FacebookConnect
 
 		static readonly IntPtr selEnableBetaFeatures_Handle = Selector.GetHandle ("enableBetaFeatures:");
 
-		static readonly IntPtr selEnablePlatformCompatibilityHandle = Selector.GetHandle ("enablePlatformCompatibility");
+		static readonly IntPtr selEnablePlatformCompatibilityHandle = Selector.GetHandle ("enablePlatformCompatibility:");
 
 		static readonly IntPtr selFacebookDomainPartHandle = Selector.GetHandle ("facebookDomainPart");
 
@@ -249,7 +249,7 @@ namespace MonoTouch.FacebookConnect
 			{
 				return Messaging.bool_objc_msgSend (class_ptr, selIsPlatformCompatibilityEnabledHandle);
 			}
-			[Export ("enablePlatformCompatibility")]
+			[Export ("enablePlatformCompatibility:")]
 			set
 			{
 				Messaging.void_objc_msgSend_bool (class_ptr, selEnablePlatformCompatibilityHandle, value);
@@ -399,6 +399,24 @@ namespace MonoTouch.FacebookConnect
 			// setters.
 			var appIDNSString = NSString.CreateNative (appID);
 			Messaging.void_objc_msgSend_IntPtr (class_ptr, selPublishInstall_Handle, appIDNSString);
+			NSString.ReleaseNative (appIDNSString);
+		}
+
+		[Export ("publishInstall:withHandler:")]
+		public unsafe static void PublishInstall (string appID, FBInstallResponseDataHandler handler)
+		{
+			if (appID == null)
+				throw new ArgumentNullException ("appID");
+			if (handler == null)
+				throw new ArgumentNullException ("handler");
+			var appIDNSString = NSString.CreateNative (appID);
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBInstallResponseDataHandler.Handler, handler);
+			Messaging.void_objc_msgSend_IntPtr_IntPtr (class_ptr, selPublishInstallWithHandler_Handle, appIDNSString, (IntPtr) block_ptr_handler);
+			block_ptr_handler->CleanupBlock ();
 			NSString.ReleaseNative (appIDNSString);
 		}
 	}

@@ -187,6 +187,28 @@ namespace MonoTouch.FacebookConnect {
 			}
 		}
 
+		[Export (selPresentModallyFromViewControllerAnimatedHandler_)]
+		public unsafe virtual void PresentModally (UIViewController viewController, bool animated, FBModalCompletionHandler handler)
+		{
+			if (viewController == null) {
+				throw new ArgumentNullException ("viewController");
+			}
+			if (handler == null) {
+				throw new ArgumentNullException ("handler");
+			}
+			BlockLiteral *block_ptr_handler;
+			BlockLiteral block_handler;
+			block_handler = new BlockLiteral ();
+			block_ptr_handler = &block_handler;
+			block_handler.SetupBlock (Trampolines.SDFBModalCompletionHandler.Handler, handler);
+			if (IsDirectBinding) {
+				ApiDefinition.Messaging.void_objc_msgSend_IntPtr_bool_IntPtr (this.Handle, selPresentModallyFromViewControllerAnimatedHandler_Handle, viewController.Handle, animated, (IntPtr) block_ptr_handler);
+			} else {
+				ApiDefinition.Messaging.void_objc_msgSendSuper_IntPtr_bool_IntPtr (this.SuperHandle, selPresentModallyFromViewControllerAnimatedHandler_Handle, viewController.Handle, animated, (IntPtr) block_ptr_handler);
+			}
+			block_ptr_handler->CleanupBlock ();
+		}
+
 		protected override void Dispose (bool disposing)
 		{
 			base.Dispose (disposing);

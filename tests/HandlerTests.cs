@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using MonoTouch.FacebookConnect;
 using MonoTouch.Foundation;
@@ -15,6 +16,34 @@ public class HandlerTests {
 
 		Assert.Equal ("com.facebook.sdk", error.Domain);
 		Assert.Contains ("startWithGraphPath:completionHandler:", error.LocalizedDescription);
+	}
+
+	[Fact]
+	public void BatchedRequestsKeepTheirMethodAndReachTheirHandlers ()
+	{
+		var connection = new FBRequestConnection (30.0);
+		var errors = new System.Collections.Generic.List<NSError> ();
+		var request = new FBRequest (null, "me", null, "GET") { HTTPMethod = "DELETE" };
+		connection.AddRequest (request, (c, result, e) => errors.Add (e), "first");
+		connection.AddRequest (new FBRequest (null, "me/friends"), (c, result, e) => errors.Add (e));
+		connection.Start ();
+
+		Assert.Equal ("DELETE", request.HTTPMethod);
+		Assert.Equal (2, errors.Count);
+		Assert.Contains ("addRequest:completionHandler:batchEntryName:", errors [0].LocalizedDescription);
+		var send = NativeRuntime.Sends.Last (s => s.Selector == "addRequest:completionHandler:batchEntryName:");
+		Assert.Equal ("FBRequestConnection", send.Receiver);
+		Assert.EndsWith (", block, \"first\")", send.ToString ());
+	}
+
+	[Fact]
+	public void ModalPresentationHandlerIsCalled ()
+	{
+		bool? done = null;
+		new FBViewController ().PresentModally (new FBFriendPickerViewController (), true, (sender, donePressed) => done = donePressed);
+
+		Assert.False (done);
+		Assert.True ((bool) NativeRuntime.Sends.Last (s => s.Selector == "presentModallyFromViewController:animated:handler:").Arguments [1]);
 	}
 
 	[Fact]

@@ -18,4 +18,15 @@ public class SettingsTests {
 		Assert.True (FBSettings.LimitEventAndDataUsage);
 		Assert.Contains (NativeRuntime.Sends, s => s.Receiver == "FBSettings" && s.Selector == "setDefaultAppID:");
 	}
+
+	[Fact]
+	public void PlatformCompatibilityAndInstallPublishingReachTheClass ()
+	{
+		FBSettings.IsPlatformCompatibilityEnabled = true;
+		Assert.Contains (NativeRuntime.Sends, s => s.Receiver == "FBSettings" && s.Selector == "enablePlatformCompatibility:" && (bool) s.Arguments [0]);
+
+		MonoTouch.Foundation.NSError error = null;
+		FBSettings.PublishInstall ("1234567890", (response, e) => error = e);
+		Assert.Contains ("publishInstall:withHandler:", error.LocalizedDescription);
+	}
 }

@@ -85,11 +85,14 @@ namespace MonoTouch.ObjCRuntime {
 				return managed.TryGetValue (handle, out var o) ? o : null;
 		}
 
-		// The value bag's key for a selector part: "setFoo:" and "isFoo" both name "foo".
+		// The value bag's key for a selector part: "setFoo:" and "isFoo" both name "foo"; a name that
+		// starts with two capitals keeps its case, as key-value coding does ("setHTTPMethod:").
 		static string Key (string part, string prefix)
 		{
 			part = part.Substring (prefix.Length);
-			return part.Length == 0 ? part : char.ToLowerInvariant (part [0]) + part.Substring (1);
+			if (part.Length == 0 || part.Length > 1 && char.IsUpper (part [0]) && char.IsUpper (part [1]))
+				return part;
+			return char.ToLowerInvariant (part [0]) + part.Substring (1);
 		}
 
 		public static object Send (IntPtr receiver, IntPtr selector, bool super, params object [] args)
