@@ -116,14 +116,13 @@ namespace MonoTouch.FacebookConnect
 
 		private const string selRemoveObjectForKey_ = "removeObjectForKey:";
 		private static readonly IntPtr selRemoveObjectForKey_Handle = Selector.GetHandle(selRemoveObjectForKey_);
-		public NSObject RemoveObjectForKey (string aKey)
+		public void RemoveObjectForKey (string aKey)
 		{
 			if (aKey == null)
 				throw new ArgumentNullException ("aKey");
 			var nsaKey = NSString.CreateNative (aKey);
-			var ret = Runtime.GetNSObject<NSObject>(Messaging.IntPtr_objc_msgSend_IntPtr(Handle, selRemoveObjectForKey_Handle, nsaKey));
+			Messaging.void_objc_msgSend_IntPtr(Handle, selRemoveObjectForKey_Handle, nsaKey);
 			NSString.ReleaseNative (nsaKey);
-			return ret;
 		}
 
 		private const string selSetCity_ = "setCity:";
@@ -277,14 +276,13 @@ namespace MonoTouch.FacebookConnect
 			return Runtime.GetNSObject<NSEnumerator>(Messaging.IntPtr_objc_msgSend(This.Handle, Selector.GetHandle("keyEnumerator")));
 		}
 
-		public static MonoTouch.Foundation.NSObject RemoveObjectForKey (this FacebookConnect.IFBGraphObjectProtocol This, string aKey)
+		public static void RemoveObjectForKey (this FacebookConnect.IFBGraphObjectProtocol This, string aKey)
 		{
 			if (aKey == null)
 				throw new ArgumentNullException ("aKey");
 			var nsaKey = NSString.CreateNative (aKey);
-			var ret = Runtime.GetNSObject<MonoTouch.Foundation.NSObject>(Messaging.IntPtr_objc_msgSend_IntPtr(This.Handle, Selector.GetHandle("removeObjectForKey:"), nsaKey));
+			Messaging.void_objc_msgSend_IntPtr(This.Handle, Selector.GetHandle("removeObjectForKey:"), nsaKey);
 			NSString.ReleaseNative (nsaKey);
-			return ret;
 		}
 
 		public static void SetObject (this FacebookConnect.IFBGraphObjectProtocol This, MonoTouch.Foundation.NSObject anObject, string aKey)

@@ -115,16 +115,14 @@ namespace MonoTouch.FacebookConnect {
 			return result;
 		}
 
-		public NSObject RemoveObjectForKey (string aKey)
+		public void RemoveObjectForKey (string aKey)
 		{
 			if (aKey == null)
 				throw new ArgumentNullException ("aKey");
 			IntPtr aKey_ptr = NSString.CreateNative (aKey);
-			// The return value of removeObjectForKey: is wrapped as an NSObject. A nil return
-			// becomes null.
-			NSObject result = Runtime.GetNSObject<NSObject> (Messaging.IntPtr_objc_msgSend_IntPtr (Handle, selRemoveObjectForKey_Handle, aKey_ptr));
+			// removeObjectForKey: returns nothing, so there is no result to wrap.
+			Messaging.void_objc_msgSend_IntPtr (Handle, selRemoveObjectForKey_Handle, aKey_ptr);
 			NSString.ReleaseNative (aKey_ptr);
-			return result;
 		}
 
 		public void SetCategory (string category)

@@ -103,8 +103,8 @@ namespace MonoTouch.FacebookConnect {
 		[Export ("setObject:forKey:")]
 		void SetObject (NSObject anObject, string aKey);
 
-		// -(id)removeObjectForKey:(NSString *)aKey;
+		// -(void)removeObjectForKey:(NSString *)aKey;
 		[Export ("removeObjectForKey:")]
-		NSObject RemoveObjectForKey (string aKey);
+		void RemoveObjectForKey (string aKey);
 	}
 }

@@ -308,18 +308,13 @@ namespace MonoTouch.FacebookConnect
 			return __ret;
 		}
 
-		/// <summary>
-		/// The lookup result is passed straight through as returned by the native call, and is null
-		/// when it returns nil.
-		/// </summary>
-		public NSObject RemoveObjectForKey (string aKey)
+		public void RemoveObjectForKey (string aKey)
 		{
 			if (aKey == null)
 				throw new ArgumentNullException ("aKey");
 			var arg_aKey = NSString.CreateNative (aKey);
-			var __ret = Runtime.GetNSObject<NSObject> (global::MonoTouch.ObjCRuntime.Messaging.IntPtr_objc_msgSend_IntPtr (this.Handle, selRemoveObjectForKey_Handle, arg_aKey));
+			global::MonoTouch.ObjCRuntime.Messaging.void_objc_msgSend_IntPtr (this.Handle, selRemoveObjectForKey_Handle, arg_aKey);
 			NSString.ReleaseNative (arg_aKey);
-			return __ret;
 		}
 
 		public void SetAType (string aType)

@@ -6,8 +6,8 @@ using MonoTouch.UIKit;
 
 namespace MonoTouch.FacebookConnect {
 	/// <summary>
-	/// Static access to the SDK's NSError additions and to the error domain, key and reason string
-	/// constants exported by the natively linked library.
+	/// The SDK's NSError additions, as extension properties of an error, and the error domain, key
+	/// and reason string constants exported by the natively linked library.
 	/// </summary>
 	public static class FBError {
 		const string selFberrorCategory = "fberrorCategory";
@@ -22,34 +22,36 @@ namespace MonoTouch.FacebookConnect {
 		static readonly IntPtr selFberrorShouldNotifyUserHandle = Selector.GetHandle (selFberrorShouldNotifyUser);
 		static readonly IntPtr selFberrorUserMessageHandle = Selector.GetHandle (selFberrorUserMessage);
 		/// <summary>
-		/// The message sends in the three properties below target the NSError class object, not an
-		/// error instance.
+		/// The NSError class, which the SDK's category extends; the three properties below are
+		/// instance members of that category, so they are sent to the error itself.
 		/// </summary>
 		static readonly IntPtr class_ptr = Class.GetHandle ("NSError");
 
 
-		public static FBErrorCategory FberrorCategory {
-			[Export (selFberrorCategory)]
-			get {
-				// The native int result is cast to FBErrorCategory unchecked, so values outside
-				// the managed enum are not rejected.
-				return (FBErrorCategory) Messaging.int_objc_msgSend (class_ptr, selFberrorCategoryHandle);
+		extension (NSError error) {
+			public FBErrorCategory FberrorCategory {
+				[Export (selFberrorCategory)]
+				get {
+					// The native int result is cast to FBErrorCategory unchecked, so values outside
+					// the managed enum are not rejected.
+					return (FBErrorCategory) Messaging.int_objc_msgSend (error.Handle, selFberrorCategoryHandle);
+				}
 			}
-		}
 
-		public static bool FberrorShouldNotifyUser {
-			[Export (selFberrorShouldNotifyUser)]
-			get {
-				return Messaging.bool_objc_msgSend (class_ptr, selFberrorShouldNotifyUserHandle);
+			public bool FberrorShouldNotifyUser {
+				[Export (selFberrorShouldNotifyUser)]
+				get {
+					return Messaging.bool_objc_msgSend (error.Handle, selFberrorShouldNotifyUserHandle);
+				}
 			}
-		}
 
-		public static string FberrorUserMessage {
-			[Export (selFberrorUserMessage, ArgumentSemantic.Copy)]
-			get {
-				// A nil handle from the native side comes back as null rather than an empty
-				// string.
-				return NSString.FromHandle (Messaging.IntPtr_objc_msgSend (class_ptr, selFberrorUserMessageHandle));
+			public string FberrorUserMessage {
+				[Export (selFberrorUserMessage, ArgumentSemantic.Copy)]
+				get {
+					// A nil handle from the native side comes back as null rather than an empty
+					// string.
+					return NSString.FromHandle (Messaging.IntPtr_objc_msgSend (error.Handle, selFberrorUserMessageHandle));
+				}
 			}
 		}
 

@@ -88,4 +88,45 @@ public class HandlerTests {
 		Assert.Equal (FBNativeDialogResult.Cancelled, got);
 		Assert.Equal (3, error.Code);
 	}
+
+	// A native block handed to managed code, called through its wrapper while it is live.
+	static unsafe void ThroughBlock (Delegate trampoline, Delegate handler, Action<IntPtr> call)
+	{
+		var block = new BlockLiteral ();
+		block.SetupBlock (trampoline, handler);
+		call ((IntPtr) (&block));
+		block.CleanupBlock ();
+	}
+
+	// A success has no error and a failure may have no result: each wrapper sends a missing
+	// optional argument to its block as nil.
+	[Fact]
+	public void BlockWrappersPassMissingOptionalArgumentsAsNil ()
+	{
+		var got = new System.Collections.Generic.List<string> ();
+		var session = new FBSession ();
+		ThroughBlock (Trampolines.SDFBRequestHandler.Handler, new FBRequestHandler ((c, r, e) => got.Add ("request " + (c != null && r == null && e == null))),
+			b => Trampolines.NIDFBRequestHandler.Create (b) (new FBRequestConnection (), null, null));
+		ThroughBlock (Trampolines.SDFBSessionStateHandler.Handler, new FBSessionStateHandler ((s, status, e) => got.Add ("state " + status + " " + (e == null))),
+			b => Trampolines.NIDFBSessionStateHandler.Create (b) (session, FBSessionState.Open, null));
+		ThroughBlock (Trampolines.SDFBSessionReauthorizeResultHandler.Handler, new FBSessionReauthorizeResultHandler ((s, e) => got.Add ("reauthorize " + (e == null))),
+			b => Trampolines.NIDFBSessionReauthorizeResultHandler.Create (b) (session, null));
+		ThroughBlock (Trampolines.SDFBSessionRequestPermissionResultHandler.Handler, new FBSessionRequestPermissionResultHandler ((s, e) => got.Add ("permission " + (e == null))),
+			b => Trampolines.NIDFBSessionRequestPermissionResultHandler.Create (b) (session, null));
+		ThroughBlock (Trampolines.SDFBSessionRenewSystemCredentialsHandler.Handler, new FBSessionRenewSystemCredentialsHandler ((r, e) => got.Add ("renew " + r + " " + (e == null))),
+			b => Trampolines.NIDFBSessionRenewSystemCredentialsHandler.Create (b) (MonoTouch.Accounts.ACAccountCredentialRenewResult.Renewed, null));
+		ThroughBlock (Trampolines.SDFBDialogAppCallCompletionHandler.Handler, new FBDialogAppCallCompletionHandler ((c, r, e) => got.Add ("dialog " + (c != null && r == null && e == null))),
+			b => Trampolines.NIDFBDialogAppCallCompletionHandler.Create (b) (new FBAppCall (), null, null));
+		ThroughBlock (Trampolines.SDFBShareDialogHandler.Handler, new FBShareDialogHandler ((r, e) => got.Add ("share " + r + " " + (e == null))),
+			b => Trampolines.NIDFBShareDialogHandler.Create (b) (FBNativeDialogResult.Succeeded, null));
+		ThroughBlock (Trampolines.SDFBOSIntegratedShareDialogHandler.Handler, new FBOSIntegratedShareDialogHandler ((r, e) => got.Add ("os share " + r + " " + (e == null))),
+			b => Trampolines.NIDFBOSIntegratedShareDialogHandler.Create (b) (FBOSIntegratedShareDialogResult.Succeeded, null));
+		ThroughBlock (Trampolines.SDFBWebDialogHandler.Handler, new FBWebDialogHandler ((r, url, e) => got.Add ("web " + r + " " + (url == null && e == null))),
+			b => Trampolines.NIDFBWebDialogHandler.Create (b) (FBWebDialogResult.NotCompleted, null, null));
+		ThroughBlock (Trampolines.SDFBInstallResponseDataHandler.Handler, new FBInstallResponseDataHandler ((r, e) => got.Add ("install " + (r == null && e == null))),
+			b => Trampolines.NIDFBInstallResponseDataHandler.Create (b) (null, null));
+
+		Assert.Equal (new [] { "request True", "state Open True", "reauthorize True", "permission True", "renew Renewed True",
+			"dialog True", "share Succeeded True", "os share Succeeded True", "web NotCompleted True", "install True" }, got);
+	}
 }

@@ -126,17 +126,10 @@ namespace MonoTouch.ObjCRuntime {
 			[Preserve (Conditional = true)]
 			void Invoke (MonoTouch.FacebookConnect.FBAppCall call, MonoTouch.Foundation.NSDictionary results, MonoTouch.Foundation.NSError error)
 			{
-				// Checked in parameter order, so when several are null the exception names the
-				// first one.
 				if (call == null)
 					throw new ArgumentNullException ("call");
-				if (results == null)
-					throw new ArgumentNullException ("results");
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				// All three values are required; a call with no results or no error cannot be
-				// forwarded.
-				invoker(blockPtr, call.Handle, results.Handle, error.Handle);
+				// Results and error are optional; a missing one goes to the block as nil.
+				invoker(blockPtr, call.Handle, results == null ? IntPtr.Zero : results.Handle, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBDialogAppCallCompletionHandler */
 
@@ -163,11 +156,7 @@ namespace MonoTouch.ObjCRuntime {
 			[Preserve (Conditional = true)]
 			void Invoke (MonoTouch.FacebookConnect.IFBGraphObjectProtocol response, MonoTouch.Foundation.NSError error)
 			{
-				if (response == null)
-					throw new ArgumentNullException ("response");
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, response.Handle, error.Handle);
+				invoker(blockPtr, response == null ? IntPtr.Zero : response.Handle, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBInstallResponseDataHandler */
 
@@ -223,10 +212,7 @@ namespace MonoTouch.ObjCRuntime {
 			[Preserve (Conditional = true)]
 			void Invoke (MonoTouch.FacebookConnect.FBOSIntegratedShareDialogResult result, MonoTouch.Foundation.NSError error)
 			{
-				// The result enum is not checked, but the error must still be non-null.
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, result, error.Handle);
+				invoker(blockPtr, result, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBOSIntegratedShareDialogHandler */
 
@@ -255,11 +241,7 @@ namespace MonoTouch.ObjCRuntime {
 			{
 				if (connection == null)
 					throw new ArgumentNullException ("connection");
-				if (result == null)
-					throw new ArgumentNullException ("result");
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, connection.Handle, result.Handle, error.Handle);
+				invoker(blockPtr, connection.Handle, result == null ? IntPtr.Zero : result.Handle, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBRequestHandler */
 
@@ -286,9 +268,7 @@ namespace MonoTouch.ObjCRuntime {
 			[Preserve (Conditional = true)]
 			void Invoke (MonoTouch.FacebookConnect.FBNativeDialogResult result, MonoTouch.Foundation.NSError error)
 			{
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, result, error.Handle);
+				invoker(blockPtr, result, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBShareDialogHandler */
 
@@ -321,11 +301,7 @@ namespace MonoTouch.ObjCRuntime {
 			{
 				if (session == null)
 					throw new ArgumentNullException ("session");
-				// This wrapper also requires an error, so a state change forwarded without one
-				// throws.
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, session.Handle, status, error.Handle);
+				invoker(blockPtr, session.Handle, status, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBSessionStateHandler */
 
@@ -354,9 +330,7 @@ namespace MonoTouch.ObjCRuntime {
 			{
 				if (session == null)
 					throw new ArgumentNullException ("session");
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, session.Handle, error.Handle);
+				invoker(blockPtr, session.Handle, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBSessionReauthorizeResultHandler */
 
@@ -385,9 +359,7 @@ namespace MonoTouch.ObjCRuntime {
 			{
 				if (session == null)
 					throw new ArgumentNullException ("session");
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, session.Handle, error.Handle);
+				invoker(blockPtr, session.Handle, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBSessionRequestPermissionResultHandler */
 
@@ -417,9 +389,7 @@ namespace MonoTouch.ObjCRuntime {
 			[Preserve (Conditional = true)]
 			void Invoke (MonoTouch.Accounts.ACAccountCredentialRenewResult result, MonoTouch.Foundation.NSError error)
 			{
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, result, error.Handle);
+				invoker(blockPtr, result, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBSessionRenewSystemCredentialsHandler */
 
@@ -446,12 +416,7 @@ namespace MonoTouch.ObjCRuntime {
 			[Preserve (Conditional = true)]
 			void Invoke (MonoTouch.FacebookConnect.FBWebDialogResult result, MonoTouch.Foundation.NSUrl resultUrl, MonoTouch.Foundation.NSError error)
 			{
-				// Both resultUrl and error must be non-null, unlike result, which is a value type.
-				if (resultUrl == null)
-					throw new ArgumentNullException ("resultUrl");
-				if (error == null)
-					throw new ArgumentNullException ("error");
-				invoker(blockPtr, result, resultUrl.Handle, error.Handle);
+				invoker(blockPtr, result, resultUrl == null ? IntPtr.Zero : resultUrl.Handle, error == null ? IntPtr.Zero : error.Handle);
 			}
 		} /* class NIDFBWebDialogHandler */
 	}
