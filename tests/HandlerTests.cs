@@ -74,16 +74,13 @@ public class HandlerTests {
 	// A native block handed to managed code: Create reads its invoke function, which runs the
 	// managed handler that the block holds.
 	[Fact]
-	public unsafe void ShareDialogBlockReachesItsHandler ()
+	public void ShareDialogBlockReachesItsHandler ()
 	{
 		FBNativeDialogResult? got = null;
 		NSError error = null;
 		FBShareDialogHandler handler = (result, e) => { got = result; error = e; };
-		var block = new BlockLiteral ();
-		block.SetupBlock (Trampolines.SDFBShareDialogHandler.Handler, handler);
-
-		Trampolines.NIDFBShareDialogHandler.Create ((IntPtr) (&block)) (FBNativeDialogResult.Cancelled, new NSError (new NSString ("com.facebook.sdk"), 3, "Cancelled"));
-		block.CleanupBlock ();
+		ThroughBlock (Trampolines.SDFBShareDialogHandler.Handler, handler,
+			b => Trampolines.NIDFBShareDialogHandler.Create (b) (FBNativeDialogResult.Cancelled, new NSError (new NSString ("com.facebook.sdk"), 3, "Cancelled")));
 
 		Assert.Equal (FBNativeDialogResult.Cancelled, got);
 		Assert.Equal (3, error.Code);
