@@ -1,4 +1,4 @@
-// The other part of the block trampolines: each SD class's static Invoke, the entry that a native
+// The block callbacks of the trampolines: each SD class's static Invoke, the entry that a native
 // block calls, and each NID class's constructor over a native block.
 using System;
 using System.Runtime.InteropServices;
