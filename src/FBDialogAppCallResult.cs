@@ -9,18 +9,18 @@ namespace MonoTouch.FacebookConnect
     /// </summary>
     public class FBDialogAppCallResult
     {
-        private FBAppCall el;
-        private NSDictionary em;
+        private FBAppCall call;
+        private NSDictionary results;
 
         public FBAppCall Call
         {
             get
             {
-                return this.el;
+                return this.call;
             }
             set
             {
-                this.el = value;
+                this.call = value;
             }
         }
 
@@ -28,11 +28,11 @@ namespace MonoTouch.FacebookConnect
         {
             get
             {
-                return this.em;
+                return this.results;
             }
             set
             {
-                this.em = value;
+                this.results = value;
             }
         }
 

@@ -39,25 +39,25 @@ namespace MonoTouch.FacebookConnect
 			[Export("arguments")]
 			get
 			{
-				NSDictionary nSObject;
+				NSDictionary ret;
 				// Direct binding sends to this object's own handle; a managed subclass must go
 				// through the superclass handle so a subclass override of the selector is not
 				// re-entered.
 				if (base.IsDirectBinding)
 				{
-					nSObject = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSend(base.Handle, FBDialogsData.selArgumentsHandle));
+					ret = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSend(base.Handle, FBDialogsData.selArgumentsHandle));
 				}
 				else
 				{
-					nSObject = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSendSuper(base.SuperHandle, FBDialogsData.selArgumentsHandle));
+					ret = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSendSuper(base.SuperHandle, FBDialogsData.selArgumentsHandle));
 				}
 				// Under the older reference-count model the wrapper is kept in a field so the
 				// dictionary stays alive as long as this object.
 				if (!NSObject.IsNewRefcountEnabled())
 				{
-					this.__mt_Arguments_var = nSObject;
+					this.__mt_Arguments_var = ret;
 				}
-				return nSObject;
+				return ret;
 			}
 		}
 
@@ -66,20 +66,20 @@ namespace MonoTouch.FacebookConnect
 			[Export("clientState")]
 			get
 			{
-				NSDictionary nSObject;
+				NSDictionary ret;
 				if (base.IsDirectBinding)
 				{
-					nSObject = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSend(base.Handle, FBDialogsData.selClientStateHandle));
+					ret = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSend(base.Handle, FBDialogsData.selClientStateHandle));
 				}
 				else
 				{
-					nSObject = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSendSuper(base.SuperHandle, FBDialogsData.selClientStateHandle));
+					ret = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSendSuper(base.SuperHandle, FBDialogsData.selClientStateHandle));
 				}
 				if (!NSObject.IsNewRefcountEnabled())
 				{
-					this.__mt_ClientState_var = nSObject;
+					this.__mt_ClientState_var = ret;
 				}
-				return nSObject;
+				return ret;
 			}
 		}
 
@@ -111,20 +111,20 @@ namespace MonoTouch.FacebookConnect
 			[Export("results")]
 			get
 			{
-				NSDictionary nSObject;
+				NSDictionary ret;
 				if (base.IsDirectBinding)
 				{
-					nSObject = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSend(base.Handle, FBDialogsData.selResultsHandle));
+					ret = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSend(base.Handle, FBDialogsData.selResultsHandle));
 				}
 				else
 				{
-					nSObject = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSendSuper(base.SuperHandle, FBDialogsData.selResultsHandle));
+					ret = Runtime.GetNSObject<NSDictionary>(Messaging.IntPtr_objc_msgSendSuper(base.SuperHandle, FBDialogsData.selResultsHandle));
 				}
 				if (!NSObject.IsNewRefcountEnabled())
 				{
-					this.__mt_Results_var = nSObject;
+					this.__mt_Results_var = ret;
 				}
-				return nSObject;
+				return ret;
 			}
 		}
 

@@ -101,10 +101,10 @@ namespace MonoTouch.FacebookConnect {
 	/// Lets a bare native pointer be used where IFBLoginViewDelegate is expected.
 	/// </summary>
 	internal sealed class FBLoginViewDelegateWrapper : IFBLoginViewDelegate {
-		IntPtr h;
+		IntPtr handle;
 		public IntPtr Handle {
-			get { return h; }
-			set { h = value; }
+			get { return handle; }
+			set { handle = value; }
 		}
 		
 		public FBLoginViewDelegateWrapper (IntPtr handle)

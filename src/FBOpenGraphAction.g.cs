@@ -209,10 +209,10 @@ namespace MonoTouch.FacebookConnect {
 	}
 
 	internal sealed class FBOpenGraphActionWrapper : IFBOpenGraphAction {
-		IntPtr h;
+		IntPtr handle;
 		public IntPtr Handle {
-			get { return h; }
-			set { h = value; }
+			get { return handle; }
+			set { handle = value; }
 		}
 		
 		public FBOpenGraphActionWrapper (IntPtr handle)

@@ -109,13 +109,13 @@ namespace MonoTouch.FacebookConnect
 	/// </summary>
 	sealed class FBOpenGraphObjectWrapper : IFBOpenGraphObject
 	{
-		IntPtr fb;
+		IntPtr handle;
 		public IntPtr Handle {
 			get {
-				return fb;
+				return handle;
 			}
 			set {
-				fb = value;
+				handle = value;
 			}
 		}
 		/// <summary>

@@ -72,7 +72,7 @@ namespace MonoTouch.FacebookConnect {
 		{
 			// The exception names the profileID selector, so a null ID is reported as "profileID".
 			if (profileID == null)
-				throw new ArgumentNullException (selProfileID);
+				throw new ArgumentNullException ("profileID");
 			// The native string exists only for the duration of the init call and is released
 			// immediately afterwards; the native side is expected to copy it.
 			IntPtr native_profileID = NSString.CreateNative (profileID);

@@ -698,19 +698,19 @@ namespace MonoTouch.FacebookConnect
 		}
 
 		[Export ("getRequestWithParams:httpMethod:delegate:requestURL:")]
-		public unsafe static FBRequest GetRequest (NSMutableDictionary parameters, string method, FBRequestDelegate httpMethodDelegatedelegate, string url)
+		public unsafe static FBRequest GetRequest (NSMutableDictionary parameters, string method, FBRequestDelegate aDelegate, string url)
 		{
 			if (parameters == null)
 				throw new ArgumentNullException ("parameters");
 			if (method == null)
 				throw new ArgumentNullException ("method");
-			if (httpMethodDelegatedelegate == null)
-				throw new ArgumentNullException ("httpMethodDelegatedelegate");
+			if (aDelegate == null)
+				throw new ArgumentNullException ("aDelegate");
 			if (url == null)
 				throw new ArgumentNullException ("url");
 			var nsmethod = NSString.CreateNative (method);
 			var nsurl = NSString.CreateNative (url);
-			FBRequest __ret = Runtime.GetNSObject<FBRequest> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selGetRequestWithParamsHttpMethodDelegateRequestURL_Handle, parameters.Handle, nsmethod, httpMethodDelegatedelegate.Handle, nsurl));
+			FBRequest __ret = Runtime.GetNSObject<FBRequest> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr_IntPtr_IntPtr (class_ptr, selGetRequestWithParamsHttpMethodDelegateRequestURL_Handle, parameters.Handle, nsmethod, aDelegate.Handle, nsurl));
 			NSString.ReleaseNative (nsmethod);
 			NSString.ReleaseNative (nsurl);
 			return __ret;

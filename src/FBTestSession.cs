@@ -165,23 +165,23 @@ namespace MonoTouch.FacebookConnect {
 		public static FBTestSession SessionWithPrivateUserWithPermissions (string[] permissions) {
 			// A null permissions array reaches the native side as a zero pointer, not as an empty
 			// array.
-			NSArray arr4permissions = permissions == null ? null : NSArray.FromStrings (permissions);
+			NSArray nsa_permissions = permissions == null ? null : NSArray.FromStrings (permissions);
 			// The factory message goes to the class pointer, not to an instance.
 			// Runtime.GetNSObject supplies the managed FBTestSession for the returned pointer.
-			FBTestSession ret = Runtime.GetNSObject<FBTestSession> (Messaging.IntPtr_objc_msgSend_IntPtr (class_ptr, selSessionWithPrivateUserWithPermissions_Handle, arr4permissions == null ? IntPtr.Zero : arr4permissions.Handle));
+			FBTestSession ret = Runtime.GetNSObject<FBTestSession> (Messaging.IntPtr_objc_msgSend_IntPtr (class_ptr, selSessionWithPrivateUserWithPermissions_Handle, nsa_permissions == null ? IntPtr.Zero : nsa_permissions.Handle));
 			// The temporary NSArray must stay alive until the message returns, so it is disposed
 			// only after ret has been obtained.
-			if (arr4permissions != null)
-				arr4permissions.Dispose ();
+			if (nsa_permissions != null)
+				nsa_permissions.Dispose ();
 			return ret;
 		}
 
 		[Export ("sessionWithSharedUserWithPermissions:")]
 		public static FBTestSession SessionWithSharedUserWithPermissions (string[] permissions) {
-			NSArray arr4permissions = permissions == null ? null : NSArray.FromStrings (permissions);
-			FBTestSession ret = Runtime.GetNSObject<FBTestSession> (Messaging.IntPtr_objc_msgSend_IntPtr (class_ptr, selSessionWithSharedUserWithPermissions_Handle, arr4permissions == null ? IntPtr.Zero : arr4permissions.Handle));
-			if (arr4permissions != null)
-				arr4permissions.Dispose ();
+			NSArray nsa_permissions = permissions == null ? null : NSArray.FromStrings (permissions);
+			FBTestSession ret = Runtime.GetNSObject<FBTestSession> (Messaging.IntPtr_objc_msgSend_IntPtr (class_ptr, selSessionWithSharedUserWithPermissions_Handle, nsa_permissions == null ? IntPtr.Zero : nsa_permissions.Handle));
+			if (nsa_permissions != null)
+				nsa_permissions.Dispose ();
 			return ret;
 		}
 
@@ -192,14 +192,14 @@ namespace MonoTouch.FacebookConnect {
 			if (uniqueUserTag == null)
 				throw new ArgumentNullException ("uniqueUserTag");
 			
-			NSArray arr4permissions = permissions == null ? null : NSArray.FromStrings (permissions);
+			NSArray nsa_permissions = permissions == null ? null : NSArray.FromStrings (permissions);
 			// Creates a native string copy of the tag, which is released again on the
 			// ReleaseNative line once the message returns.
-			IntPtr ns4uniqueUserTag = NSString.CreateNative (uniqueUserTag);
-			FBTestSession ret = Runtime.GetNSObject<FBTestSession> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selSessionWithSharedUserWithPermissionsUniqueUserTag_Handle, arr4permissions == null ? IntPtr.Zero : arr4permissions.Handle, ns4uniqueUserTag));
-			if (arr4permissions != null)
-				arr4permissions.Dispose ();
-			NSString.ReleaseNative (ns4uniqueUserTag);
+			IntPtr nsuniqueUserTag = NSString.CreateNative (uniqueUserTag);
+			FBTestSession ret = Runtime.GetNSObject<FBTestSession> (Messaging.IntPtr_objc_msgSend_IntPtr_IntPtr (class_ptr, selSessionWithSharedUserWithPermissionsUniqueUserTag_Handle, nsa_permissions == null ? IntPtr.Zero : nsa_permissions.Handle, nsuniqueUserTag));
+			if (nsa_permissions != null)
+				nsa_permissions.Dispose ();
+			NSString.ReleaseNative (nsuniqueUserTag);
 			return ret;
 		}
 

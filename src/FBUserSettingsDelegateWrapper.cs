@@ -13,7 +13,7 @@ namespace MonoTouch.FacebookConnect
 		/// <summary>
 		/// Holds the native object pointer. It is zero once the wrapper has released it.
 		/// </summary>
-		IntPtr gt;
+		IntPtr handle;
 		/// <summary>
 		/// Treats the handle as not owned, so the wrapper takes its own retain.
 		/// </summary>
@@ -36,10 +36,10 @@ namespace MonoTouch.FacebookConnect
 		}
 		public IntPtr Handle {
 			get {
-				return gt;
+				return handle;
 			}
 			set {
-				gt = value;
+				handle = value;
 			}
 		}
 		public void Dispose ()

@@ -116,13 +116,13 @@ namespace MonoTouch.FacebookConnect {
 				}
 				// The temporary NSArray is disposed once the setter returns; the copy semantic
 				// means the native side keeps its own copy of the list.
-				var da0 = NSArray.FromStrings (value);
+				var nsa_value = NSArray.FromStrings (value);
 				if (IsDirectBinding) {
-					Messaging.void_objc_msgSend_IntPtr (this.Handle, selSetPublishPermissions_Handle, da0.Handle);
+					Messaging.void_objc_msgSend_IntPtr (this.Handle, selSetPublishPermissions_Handle, nsa_value.Handle);
 				} else {
-					Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, selSetPublishPermissions_Handle, da0.Handle);
+					Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, selSetPublishPermissions_Handle, nsa_value.Handle);
 				}
-				da0.Dispose ();
+				nsa_value.Dispose ();
 			}
 		}
 
@@ -142,13 +142,13 @@ namespace MonoTouch.FacebookConnect {
 				if (value == null){
 					throw new ArgumentNullException ("value");
 				}
-				var da0 = NSArray.FromStrings (value);
+				var nsa_value = NSArray.FromStrings (value);
 				if (IsDirectBinding) {
-					Messaging.void_objc_msgSend_IntPtr (this.Handle, selSetReadPermissions_Handle, da0.Handle);
+					Messaging.void_objc_msgSend_IntPtr (this.Handle, selSetReadPermissions_Handle, nsa_value.Handle);
 				} else {
-					Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, selSetReadPermissions_Handle, da0.Handle);
+					Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, selSetReadPermissions_Handle, nsa_value.Handle);
 				}
-				da0.Dispose ();
+				nsa_value.Dispose ();
 			}
 		}
 
