@@ -70,7 +70,6 @@ namespace MonoTouch.FacebookConnect {
 		[Export ("initWithProfileID:pictureCropping:")]
 		public FBProfilePictureView (string profileID, FBProfilePictureCropping pictureCropping) : base (NSObjectFlag.Empty)
 		{
-			// The exception names the profileID selector, so a null ID is reported as "profileID".
 			if (profileID == null)
 				throw new ArgumentNullException ("profileID");
 			// The native string exists only for the duration of the init call and is released
