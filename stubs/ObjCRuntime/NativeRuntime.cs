@@ -105,8 +105,8 @@ namespace MonoTouch.ObjCRuntime {
 				Sends.Add (new SentMessage { Receiver = target.ClassName, Selector = sel, Arguments = args, Shown = string.Join (", ", args.Select (Show)) });
 
 			var obj = super ? null : Managed (receiver);
-			if (obj != null && ManagedMember (obj.GetType (), sel) is MemberInfo member)
-				return CallManaged (obj, member, args);
+			if (obj != null && ManagedMember (obj.GetType (), sel) is MethodInfo method)
+				return CallManaged (obj, method, args);
 
 			var parts = sel.Split (':');
 			switch (sel) {
@@ -168,7 +168,7 @@ namespace MonoTouch.ObjCRuntime {
 
 		// The managed member that a native message reaches: an [Export] of a class that is not a
 		// bound native class or model (those are only wrappers around the native side).
-		static MemberInfo ManagedMember (Type type, string sel)
+		static MethodInfo ManagedMember (Type type, string sel)
 		{
 			for (var t = type; t != null && t != typeof (NSObject); t = t.BaseType) {
 				var register = t.GetCustomAttribute<RegisterAttribute> (false);
@@ -186,9 +186,8 @@ namespace MonoTouch.ObjCRuntime {
 			return null;
 		}
 
-		static object CallManaged (NSObject obj, MemberInfo member, object [] args)
+		static object CallManaged (NSObject obj, MethodInfo method, object [] args)
 		{
-			var method = (MethodInfo) member;
 			var ps = method.GetParameters ();
 			var values = ps.Select ((p, i) => ToManaged (i < args.Length ? args [i] : null, p.ParameterType)).ToArray ();
 			return ToNative (method.Invoke (obj, values));
